@@ -1,0 +1,692 @@
+using System;
+using System.Runtime.InteropServices;
+using NS_OverclockingSdkWrapper;
+
+internal unsafe partial class Module1
+{
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool anp(CMonitoringLibraryImpl* h)
+		{
+			if(ann())
+			{
+				return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.InitializeCheck();
+			}
+			return false;
+		}
+
+		internal static int anq(CMonitoringLibraryImpl* h)
+		{
+			if(!ann())
+			{
+				return 0;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.GetNumberOfAvailableMonitors();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool ant(CMonitoringLibraryImpl* h, MonitorId_t id)
+		{
+			if(!ann())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.MonitorIsReady((uint)id);
+		}
+
+		internal static void anu(CMonitoringLibraryImpl* h)
+		{
+			if(ann())
+			{
+				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.Start();
+			}
+		}
+
+		internal static void anv(CMonitoringLibraryImpl* h)
+		{
+			if(ann())
+			{
+				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.Stop();
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool anw(CMonitoringLibraryImpl* h)
+		{
+			if(!ann())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.IsRunning();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool anx()
+		{
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib ? true : false;
+		}
+
+		internal static void aoc(CTuningLibraryImpl* h)
+		{
+			if(anx())
+			{
+				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Initialize();
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aod(CTuningLibraryImpl* h)
+		{
+			if(anx())
+			{
+				return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.InitializeCheck();
+			}
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aog(CTuningLibraryImpl* h, std.ky* lst)
+		{
+			return false;
+		}
+
+		internal static int aoh(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return -1;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.GetProcessorFamily();
+		}
+
+		internal static double aoi(CTuningLibraryImpl* h, ControlId_t controlID)
+		{
+			if(!anx())
+			{
+				return 0.0;
+			}
+			object tuningControl = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.GetTuningControlByID((uint)controlID);
+			if(tuningControl != null)
+			{
+				return Convert.ToDouble(tuningControl);
+			}
+			return 0.0;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aoj(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsBclkTunable();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aok(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsProcessorCoreTunable();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aol(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsProcessorGraphicTunable();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aom(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsProcessorRingCacheTunable();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aon(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsProcessorEdramTunable();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aoo(CTuningLibraryImpl* h)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsMemoryTunable();
+		}
+
+		internal static void aop(CTuningLibraryImpl* h, ITuningLibrary.OnApplyChangesListener* pListener)
+		{
+			*(ITuningLibrary.OnApplyChangesListener**)((byte*)h + 4) = pListener;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aoq(CTuningLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool forceRestart)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.ApplyChanges(forceRestart);
+		}
+
+		internal static void aor(CTuningLibraryImpl* h, ITuningLibrary.OnProposeChangesListener* pListener)
+		{
+			*(ITuningLibrary.OnProposeChangesListener**)((byte*)h + 8) = pListener;
+		}
+
+		internal static void aov(CTuningLibraryImpl* h)
+		{
+			if(anx())
+			{
+				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Restart();
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aow(CTuningLibraryImpl* h, ControlId_t nControlId)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsControlTunable((uint)nControlId);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aox(CTuningLibraryImpl* h, ControlId_t nControlId)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsControlTunableRealTime((uint)nControlId);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aoy(CTuningLibraryImpl* h, ControlId_t nControlId, double dValue, bool* bRequiresReboot)
+		{
+			if(!anx())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Tune((uint)nControlId, Convert.ToDecimal(dValue), *(byte*)bRequiresReboot != 0);
+		}
+
+		internal static void aoz(CTuningLibraryImpl* h, int millisecond)
+		{
+			if(anx())
+			{
+				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.SetTuningDelay(millisecond);
+			}
+		}
+
+		internal static ClientTuningControl* apd(ClientTuningControl* h, ClientTuningControl* source)
+		{
+			byte* target = (byte*)h;
+			byte* origin = (byte*)source;
+			*(int*)target = *(int*)origin;
+			*(double*)(target + 8) = *(double*)(origin + 8);
+			*(double*)(target + 16) = *(double*)(origin + 16);
+			*(double*)(target + 24) = *(double*)(origin + 24);
+			*(double*)(target + 32) = *(double*)(origin + 32);
+			*(target + 40) = *(origin + 40);
+			atg((std.ee*)(target + 44), (std.ee*)(origin + 44));
+			*(target + 52) = *(origin + 52);
+			*(target + 53) = *(origin + 53);
+			*(target + 54) = *(origin + 54);
+			ccz((std.de*)(target + 56), (std.de*)(origin + 56));
+			ccz((std.de*)(target + 80), (std.de*)(origin + 80));
+			ccz((std.de*)(target + 104), (std.de*)(origin + 104));
+			ccz((std.de*)(target + 128), (std.de*)(origin + 128));
+			ccz((std.de*)(target + 152), (std.de*)(origin + 152));
+			ccz((std.de*)(target + 176), (std.de*)(origin + 176));
+			ccz((std.de*)(target + 200), (std.de*)(origin + 200));
+			*(int*)(target + 224) = *(int*)(origin + 224);
+			*(double*)(target + 232) = *(double*)(origin + 232);
+			*(int*)(target + 240) = *(int*)(origin + 240);
+			return h;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool ape()
+		{
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer ? true : false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apf(CWatchdogTimerInfoImp* h)
+		{
+			if(!ape())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer.IsWatchdogTimerPresent();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apg(CWatchdogTimerInfoImp* h)
+		{
+			if(!ape())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer.IsWatchdogTimerRunning();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aph(CWatchdogTimerInfoImp* h)
+		{
+			if(!ape())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer.HasWatchdogTimerFailed();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool api()
+		{
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor ? true : false;
+		}
+
+		internal static uint apk(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return 0;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.GetPhysicalCpuCoreCount();
+		}
+
+		internal static uint apl(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return 0;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.GetLogicalCpuCoreCount();
+		}
+
+		internal static uint apm(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return 0;
+			}
+			return (uint)IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.GetOverclockableTurboBins();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apn(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsSystemUnlocked();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apo(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsOverclockSupported();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool app(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsTurboBoostTechnologyEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apq(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsBiosSupported();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apr(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsEistIsEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aps(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsFavoredCoreSupported();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apt(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsHwpEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apu(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsIntegratedGraphicsPresent();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apv(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsProcessorClrOCEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apw(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsProcessorGfxOCEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apx(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsProcessorIACoreOCEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apy(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsTurboCapable();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool apz(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.IsTurboEnabled();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aqc(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.TVBMsrData();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aqd(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return false;
+			}
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.TurboOverclockable();
+		}
+
+		internal static uint aqg(CProcessorInfoImpl* h)
+		{
+			if(!api())
+			{
+				return 0;
+			}
+			return (uint)IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.GetMicrocodeUpdateVersion();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aqh()
+		{
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.ServiceInfo ? true : false;
+		}
+
+		internal static uint aqm(COverclockingServiceInfo* h)
+		{
+			if(aqh())
+			{
+				return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.ServiceInfo.GetInterfaceLevel();
+			}
+			return uint.MaxValue;
+		}
+
+		internal static void aqs(CServiceInfoLibraryImpl* h)
+		{
+			IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Initialize();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool aqt(CServiceInfoLibraryImpl* h)
+		{
+			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.InitializeCheck();
+		}
+
+		internal static IWatchdogTimerInfo* aqu(CServiceInfoLibraryImpl* h)
+		{
+			return (IWatchdogTimerInfo*)((byte*)h + 8);
+		}
+
+		internal static IProcessorInfo* aqv(CServiceInfoLibraryImpl* h)
+		{
+			return (IProcessorInfo*)((byte*)h + 4);
+		}
+
+		internal static IOverclockingServiceInfo* aqw(CServiceInfoLibraryImpl* h)
+		{
+			return (IOverclockingServiceInfo*)((byte*)h + 12);
+		}
+
+		internal static CCriticalSectionLock* arf(CCriticalSectionLock* h)
+		{
+			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)h);
+			return h;
+		}
+
+		internal static void arg(CCriticalSectionLock* h)
+		{
+			DeleteCriticalSection((_RTL_CRITICAL_SECTION*)h);
+		}
+
+		internal static void arh(CCriticalSectionLock* h)
+		{
+			EnterCriticalSection((_RTL_CRITICAL_SECTION*)h);
+		}
+
+		internal static void ari(CCriticalSectionLock* h)
+		{
+			LeaveCriticalSection((_RTL_CRITICAL_SECTION*)h);
+		}
+
+		internal static CCriticalSectionLock.AutoLock* arj(CCriticalSectionLock.AutoLock* h, CCriticalSectionLock* @lock)
+		{
+			*(CCriticalSectionLock**)h = @lock;
+			EnterCriticalSection((_RTL_CRITICAL_SECTION*)@lock);
+			return h;
+		}
+
+		internal static void ark(CCriticalSectionLock.AutoLock* h)
+		{
+			LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)h);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool arl()
+		{
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProcessLib ? true : false;
+		}
+
+		internal static IProfileLibrary* asf(COverclockingSdkWrapper* h)
+		{
+			return *(IProfileLibrary**)((byte*)h + 8);
+		}
+
+		internal static IMonitoringLibrary* asg(COverclockingSdkWrapper* h)
+		{
+			return *(IMonitoringLibrary**)((byte*)h + 12);
+		}
+
+		internal static ITuningLibrary* ash(COverclockingSdkWrapper* h)
+		{
+			return *(ITuningLibrary**)((byte*)h + 16);
+		}
+
+		internal static IServiceInfoLibrary* asi(COverclockingSdkWrapper* h)
+		{
+			return *(IServiceInfoLibrary**)((byte*)h + 20);
+		}
+
+		internal static IProcessLibrary* asj(COverclockingSdkWrapper* h)
+		{
+			return *(IProcessLibrary**)((byte*)h + 24);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool ask(std.ed* h, std.ed* _Right)
+		{
+			return *(int*)h != *(int*)_Right;
+		}
+
+		internal static ControlId_t* asm(std.ed* h)
+		{
+			return (ControlId_t*)(*(byte**)h + 8);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal static bool asn(std.dv* h, std.dv* _Right)
+		{
+			return *(int*)h != *(int*)_Right;
+		}
+
+		internal static ClientTuningProposal* asp(std.dv* h)
+		{
+			return (ClientTuningProposal*)(*(byte**)h + 8);
+		}
+
+		internal static std.ed* asr(std.eb* h, std.ed* n)
+		{
+			*(int*)n = *(int*)h;
+			return n;
+		}
+
+		internal static uint asu(std.ea* h)
+		{
+			return (uint)(*(int*)((byte*)h + 4));
+		}
+
+		internal static std.dv* asw(std.dy* h, std.dv* n)
+		{
+			*(int*)n = *(int*)h;
+			return n;
+		}
+
+		internal static std.dy* ata(std.dy* h)
+		{
+			*(int*)h = 0;
+			*(int*)((byte*)h + 4) = 0;
+			*(int*)h = awb((std.en*)h, 0, 0);
+			return h;
+		}
+
+		internal static uint atc(std.dz* h)
+		{
+			return (uint)(*(int*)((byte*)h + 4));
+		}
+
+		internal static std.dz* atf(std.dz* h)
+		{
+			*(int*)h = 0;
+			*(int*)((byte*)h + 4) = 0;
+			*(int*)h = awe((std.eo*)h, 0, 0);
+			return h;
+		}
+
+		internal static std.ee* atg(std.ee* h, std.ee* _Right)
+		{
+			if((nint)h != (nint)_Right)
+			{
+				ccn(h);
+				auj((std.ev*)h, (std.ew*)_Right);
+				uint capacity;
+				std.kj* newBuffer = *(std.kj**)h;
+				*(std.kj**)h = *(std.kj**)_Right;
+				*(std.kj**)_Right = newBuffer;
+				capacity = (uint)(*(int*)((byte*)h + 4));
+				*(int*)((byte*)h + 4) = *(int*)((byte*)_Right + 4);
+				*(int*)((byte*)_Right + 4) = (int)capacity;
+			}
+			return h;
+		}
+
+		internal static uint ath(std.dw* h)
+		{
+			return (uint)(*(int*)((byte*)h + 4));
+		}
+
+		internal static void atj(std.ef* h)
+		{
+			atv((std.en*)h);
+		}
+
+		internal static void atk(std.eg* h)
+		{
+			atz((std.eo*)h);
+		}
+}
