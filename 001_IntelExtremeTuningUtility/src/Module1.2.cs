@@ -64,7 +64,7 @@ internal partial class Module1
         void* ptr;
         if(num >= 4096u)
         {
-            ptr = cdo(num);
+            ptr = @new(num);
         }
         else
         {
@@ -203,7 +203,7 @@ internal partial class Module1
         void* ptr;
         if(num >= 4096u)
         {
-            ptr = cdo(num);
+            ptr = @new(num);
         }
         else
         {
@@ -735,17 +735,6 @@ internal partial class Module1
         return res;
     }
 
-    internal static unsafe string ToManagedString(global::std.de* in_str)
-    {
-        char* res = ((char*)(in_str));
-        if(8u <= ((uint)(*(int*)((global::System.IntPtr)in_str + 20))))
-        {
-            res = ((char*)(*(int*)in_str));
-        }
-
-        return new string(res);
-    }
-
     internal static global::System.ValueType ToDecimalValue(double in_d)
     {
         return ((global::System.ValueType)(System.Convert.ToDecimal(in_d)));
@@ -948,7 +937,7 @@ internal partial class Module1
         void* ptr;
         if(_Count >= 4096u)
         {
-            ptr = cdo(_Count);
+            ptr = @new(_Count);
         }
         else
         {
@@ -1197,7 +1186,7 @@ internal partial class Module1
         void* ptr;
         if(num >= 4096u)
         {
-            ptr = cdo(num);
+            ptr = @new(num);
         }
         else
         {

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool anp(CMonitoringLibraryImpl* h)
 		{
-			if(ann())
+			if(IsMonitoringLibraryAvailable())
 			{
 				return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.InitializeCheck();
 			}
@@ -16,7 +16,7 @@ internal unsafe partial class Module1
 
 		internal static int anq(CMonitoringLibraryImpl* h)
 		{
-			if(!ann())
+			if(!IsMonitoringLibraryAvailable())
 			{
 				return 0;
 			}
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool ant(CMonitoringLibraryImpl* h, MonitorId_t id)
 		{
-			if(!ann())
+			if(!IsMonitoringLibraryAvailable())
 			{
 				return false;
 			}
@@ -35,7 +35,7 @@ internal unsafe partial class Module1
 
 		internal static void anu(CMonitoringLibraryImpl* h)
 		{
-			if(ann())
+			if(IsMonitoringLibraryAvailable())
 			{
 				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.Start();
 			}
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 
 		internal static void anv(CMonitoringLibraryImpl* h)
 		{
-			if(ann())
+			if(IsMonitoringLibraryAvailable())
 			{
 				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.Stop();
 			}
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool anw(CMonitoringLibraryImpl* h)
 		{
-			if(!ann())
+			if(!IsMonitoringLibraryAvailable())
 			{
 				return false;
 			}
@@ -575,27 +575,27 @@ internal unsafe partial class Module1
 
 		internal static IProfileLibrary* asf(COverclockingSdkWrapper* h)
 		{
-			return *(IProfileLibrary**)((byte*)h + 8);
+			return *(IProfileLibrary**)((byte*)h + 16);
 		}
 
 		internal static IMonitoringLibrary* asg(COverclockingSdkWrapper* h)
 		{
-			return *(IMonitoringLibrary**)((byte*)h + 12);
+			return *(IMonitoringLibrary**)((byte*)h + 24);
 		}
 
 		internal static ITuningLibrary* ash(COverclockingSdkWrapper* h)
 		{
-			return *(ITuningLibrary**)((byte*)h + 16);
+			return *(ITuningLibrary**)((byte*)h + 32);
 		}
 
 		internal static IServiceInfoLibrary* asi(COverclockingSdkWrapper* h)
 		{
-			return *(IServiceInfoLibrary**)((byte*)h + 20);
+			return *(IServiceInfoLibrary**)((byte*)h + 40);
 		}
 
 		internal static IProcessLibrary* asj(COverclockingSdkWrapper* h)
 		{
-			return *(IProcessLibrary**)((byte*)h + 24);
+			return *(IProcessLibrary**)((byte*)h + 48);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]

@@ -2,11 +2,11 @@ using IntelOverclockingSDK;
 
 namespace NS_OverclockingSdkWrapper
 {
-    class CProfileLibraryImpl
+    struct CProfileLibraryImpl
     {
         public void UpdateProfile(XtuTuningProfile profile)
         {
-            if (true == Module1.IsOcLibraryOpen())
+            if (true == Module1.IsProfileLibraryAvailable())
             {
                 IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(Module1.ToManagedProfile(profile));
             }
@@ -14,7 +14,7 @@ namespace NS_OverclockingSdkWrapper
 
         public void UpdateProfile(XtuTuningProfile profile, string hashTag)
         {
-            if (true == Module1.IsOcLibraryOpen())
+            if (true == Module1.IsProfileLibraryAvailable())
             {
                 IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(Module1.ToManagedProfile(profile), hashTag);
             }
@@ -22,7 +22,7 @@ namespace NS_OverclockingSdkWrapper
 
         public void RemoveProfile(string profileName)
         {
-            if (true == Module1.IsOcLibraryOpen())
+            if (true == Module1.IsProfileLibraryAvailable())
             {
                 IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.RemoveProfile(profileName);
             }

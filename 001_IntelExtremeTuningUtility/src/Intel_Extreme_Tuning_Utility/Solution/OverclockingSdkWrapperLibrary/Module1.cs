@@ -36,186 +36,152 @@ internal partial class Module1
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitend_app_domain;
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void delete(void* p0, uint p1);
+    internal static unsafe void delete(void* p0, uint p1) => global::System.Runtime.InteropServices.NativeMemory.Free(p0);
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    internal static unsafe void delete(void* p0, ulong p1) => global::System.Runtime.InteropServices.NativeMemory.Free(p0);
+
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void* @new(uint p0);
+    internal static unsafe void* @new(uint p0) => global::System.Runtime.InteropServices.NativeMemory.Alloc(p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    internal static unsafe void* @new(ulong p0) => global::System.Runtime.InteropServices.NativeMemory.Alloc((nuint)p0);
+
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void deleteArray(void* p0, uint p1);
+    internal static unsafe void deleteArray(void* p0, uint p1) => global::System.Runtime.InteropServices.NativeMemory.Free(p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void OutputDebugStringA(sbyte* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxQueryExceptionSize();
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int __CxxDetectRethrow(void* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void* memmove(void* p0, void* p1, uint p2);
+    internal static unsafe void* memmove(void* p0, void* p1, uint p2) => memmove(p0, p1, (ulong)p2);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    internal static unsafe void* memmove(void* p0, void* p1, ulong p2)
+    {
+        global::System.Buffer.MemoryCopy(p1, p0, p2, p2);
+        return p0;
+    }
+
+    [global::System.Runtime.InteropServices.DllImport("msvcp140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void throwLengthError(sbyte* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _invalid_parameter_noinfo_noreturn();
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern ATL.CAtlComModule* ConstructAtlComModule(ATL.CAtlComModule* p0);
-
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void DestructAtlComModule(ATL.CAtlComModule* p0);
-
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void TermAtlComModule(ATL.CAtlComModule* p0);
-
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void* GetProcessHeap();
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void free(void* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("USER32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int UnregisterClassW(char* p0, HINSTANCE__* p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int HeapDestroy(void* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void* HeapAlloc(void* p0, uint p1, uint p2);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void RaiseException(uint p0, uint p1, uint p2, uint* p3);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void* HeapReAlloc(void* p0, uint p1, void* p2, uint p3);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("OLEAUT32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern uint SysStringByteLen(char* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("OLEAUT32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern char* SysAllocStringByteLen(sbyte* p0, uint p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern uint GetLastError();
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("msvcp140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void __ExceptionPtrDestroy(void* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("OLEAUT32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern uint HeapSize(void* p0, uint p1, void* p2);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("msvcp140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void __ExceptionPtrCopy(void* p0, void* p1);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int HeapFree(void* p0, uint p1, void* p2);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern void __std_exception_destroy(__std_exception_data* p0);
 
@@ -231,52 +197,23 @@ internal partial class Module1
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitbegin_app_domain;
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void* _getFiberPtrId();
-
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void abort();
 
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void __security_init_cookie();
-
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void _Init_thread_wait(uint p0);
-
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void _Init_thread_notify();
-
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void _Init_thread_unlock();
-
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-    [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void _Init_thread_lock();
-
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static unsafe extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [global::System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [global::System.Runtime.InteropServices.DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
 

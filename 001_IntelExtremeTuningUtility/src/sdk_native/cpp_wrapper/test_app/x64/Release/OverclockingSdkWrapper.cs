@@ -11,28 +11,28 @@ internal partial class Module1
 
     internal static unsafe void ProfileLibraryAddProfile(CProfileLibraryImpl* self, XtuTuningProfile* profile, std.de* hashTag)
     {
-        if (bxm()) IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(bcx(profile), bxq(hashTag));
+        if (IsProfileLibraryAvailable()) IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), ToManagedString(hashTag));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProfileLibraryProposeProfile(CProfileLibraryImpl* self, std.de* profileName)
     {
-        return bxm() && IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(bxq(profileName));
+        return IsProfileLibraryAvailable() && IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(ToManagedString(profileName));
     }
 
     internal static unsafe ExportState ProfileLibraryExportDefaultProfile(CProfileLibraryImpl* self, std.de* profileName, std.de* filepath)
     {
-        return !bxm() ? default(ExportState) : IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(bxq(profileName), bxq(filepath));
+        return !IsProfileLibraryAvailable() ? default(ExportState) : IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(ToManagedString(profileName), ToManagedString(filepath));
     }
 
     internal static unsafe ExportState ProfileLibraryImportProfile(CProfileLibraryImpl* self, std.de* profileId, std.de* filepath)
     {
-        if (!bxm())
+        if (!IsProfileLibraryAvailable())
         {
             return default(ExportState);
         }
-        string path = bxq(filepath);
-        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(bxq(profileId), out path);
+        string path = ToManagedString(filepath);
+        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(ToManagedString(profileId), out path);
     }
 
     internal static unsafe std.hb* MoveImportList(std.hb* _Val)
@@ -677,7 +677,7 @@ internal partial class Module1
         {
             num = uint.MaxValue;
         }
-        memory = cdo(num);
+        memory = @new(num);
         return (std.im*)memory;
     }
 
@@ -804,7 +804,7 @@ internal partial class Module1
         {
             num = uint.MaxValue;
         }
-        memory = cdo(num);
+        memory = @new(num);
         return (std.hs*)memory;
     }
 
@@ -925,7 +925,7 @@ internal partial class Module1
         {
             num = uint.MaxValue;
         }
-        memory = cdo(num);
+        memory = @new(num);
         return (std.hx*)memory;
     }
 
@@ -1052,7 +1052,7 @@ internal partial class Module1
         {
             num = uint.MaxValue;
         }
-        memory = cdo(num);
+        memory = @new(num);
         return (std.ib*)memory;
     }
 
