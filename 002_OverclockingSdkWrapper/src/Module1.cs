@@ -7,7 +7,7 @@ using std;
 internal partial class Module1 {
     internal static unsafe void dpd(CProfileLibraryImpl* h, XtuTuningProfile* profile, std.de* hashTag) {
         if (ejp()) {
-            IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(dpc(profile), ejv(hashTag));
+            IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), ejv(hashTag));
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -71,11 +71,11 @@ internal partial class Module1 {
         n = num != 0;
         if (n) {
             dpk(h);
-            dwq(h, *(long*)dww(h));
+            dwq(h, (std.hs*)*(long*)dww(h));
         }
         dpl(fyk(h), _Al);
         if (n) {
-            *(long*)dww(h) = duu(h);
+            *(long*)dww(h) = (long)duu(h);
             dpm(h);
         }
     }
@@ -110,11 +110,11 @@ internal partial class Module1 {
         n = num != 0;
         if (n) {
             dpr(h);
-            dxj(h, *(long*)dxp(h));
+            dxj(h, (std.hx*)*(long*)dxp(h));
         }
         dps(fym(h), _Al);
         if (n) {
-            *(long*)dxp(h) = dvm(h);
+            *(long*)dxp(h) = (long)dvm(h);
             dpt(h);
         }
     }
@@ -141,7 +141,7 @@ internal partial class Module1 {
     internal static unsafe void dqb(std.hj* h, std.hi* _Al) {
         bool n;
         byte num;
-        if (dpx(fyo(h), _Al)) {
+        if (dpx(dsn(h), _Al)) {
             num = 1;
         } else {
             num = 0;
@@ -149,11 +149,11 @@ internal partial class Module1 {
         n = num != 0;
         if (n) {
             dpy(h);
-            dyc(h, *(long*)dyi(h));
+            dyc(h, (std.ib*)*(long*)dyi(h));
         }
-        dpz(fyo(h), _Al);
+        dpz(dsn(h), _Al);
         if (n) {
-            *(long*)dyi(h) = dwe(h);
+            *(long*)dyi(h) = (long)dwe(h);
             dqa(h);
         }
     }
@@ -168,7 +168,7 @@ internal partial class Module1 {
     internal static unsafe hd* dqg(hd* h) {
         std._Zero_then_variadic_args_t n;
         dqf((std.hk*)h, n);
-        *(long*)dww(h) = duu(h);
+        *(long*)dww(h) = (long)duu(h);
         return h;
     }
     internal static unsafe std.hl* dqh(std.hl* h) {
@@ -190,7 +190,7 @@ internal partial class Module1 {
     internal static unsafe hg* dql(hg* h) {
         std._Zero_then_variadic_args_t n;
         dqk((std.hm*)h, n);
-        *(long*)dxp(h) = dvm(h);
+        *(long*)dxp(h) = (long)dvm(h);
         return h;
     }
     internal static unsafe std.hn* dqm(std.hn* h) {
@@ -212,7 +212,7 @@ internal partial class Module1 {
     internal static unsafe hj* dqq(hj* h) {
         std._Zero_then_variadic_args_t n;
         dqp((std.ho*)h, n);
-        *(long*)dyi(h) = dwe(h);
+        *(long*)dyi(h) = (long)dwe(h);
         return h;
     }
     internal static unsafe std.hp* dqr(std.hp* h) {
@@ -251,7 +251,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe ao* dre(ao* h, hs* _Pnode, ht* _Plist) {
-        *(long*)h = _Pnode;
+        *(long*)h = (long)_Pnode;
         ekt((std._Iterator_base0*)h, (void*)_Plist);
         return h;
     }
@@ -260,7 +260,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe std.hu* drg(std.hb* h, std.hu* n) {
-        drf(n, *(long*)dww((std.hd*)h), (ht*)null);
+        drf(n, (std.hs*)*(long*)dww((std.hd*)h), (ht*)null);
         std.hu* p = n;
         return p;
     }
@@ -295,11 +295,11 @@ internal partial class Module1 {
         n = num != 0;
         if (n) {
             drl(h);
-            egu(h, *(long*)fyi(h));
+            egu(h, (std.gx*)*(long*)fyi(h));
         }
         drm(fyz(h), _Al);
         if (n) {
-            *(long*)fyi(h) = edy(h);
+            *(long*)fyi(h) = (long)edy(h);
             drn(h);
         }
     }
@@ -332,7 +332,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe an* dsc(an* h, hx* _Pnode, hy* _Plist) {
-        *(long*)h = _Pnode;
+        *(long*)h = (long)_Pnode;
         ekt((std._Iterator_base0*)h, (void*)_Plist);
         return h;
     }
@@ -341,7 +341,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe std.hz* dse(std.he* h, std.hz* n) {
-        dsd(n, *(long*)dxp((std.hg*)h), (hy*)null);
+        dsd(n, (std.hx*)*(long*)dxp((std.hg*)h), (hy*)null);
         std.hz* p = n;
         return p;
     }
@@ -373,7 +373,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe am* dss(am* h, ib* _Pnode, ic* _Plist) {
-        *(long*)h = _Pnode;
+        *(long*)h = (long)_Pnode;
         ekt((std._Iterator_base0*)h, (void*)_Plist);
         return h;
     }
@@ -382,7 +382,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe ie* dsu(std.hh* h, ie* n) {
-        dst(n, *(long*)dyi((std.hj*)h), (ic*)null);
+        dst(n, (std.ib*)*(long*)dyi((std.hj*)h), (ic*)null);
         ie* p = n;
         return p;
     }
@@ -397,7 +397,7 @@ internal partial class Module1 {
     internal static unsafe ii* dsy(ii* h) {
         std._Zero_then_variadic_args_t n;
         dsx((std.ih*)h, n);
-        *(long*)dyp(h) = dua(h);
+        *(long*)dyp(h) = (long)dua(h);
         return h;
     }
     internal static unsafe ij* dsz(ij* h) {
@@ -440,7 +440,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe ap* dtm(ap* h, im* _Pnode, io* _Plist) {
-        *(long*)h = _Pnode;
+        *(long*)h = (long)_Pnode;
         ekt((std._Iterator_base0*)h, (void*)_Plist);
         return h;
     }
@@ -449,7 +449,7 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe ip* dto(std.ik* h, ip* n) {
-        dtn(n, *(long*)dyp((std.ii*)h), (io*)null);
+        dtn(n, (std.im*)*(long*)dyp((std.ii*)h), (io*)null);
         ip* p = n;
         return p;
     }
@@ -489,7 +489,7 @@ internal partial class Module1 {
     internal static unsafe ii* dub(ii* h, std.ig* _Al) {
         std._One_then_variadic_args_t n;
         dtt((std.ih*)h, n, duc(_Al));
-        *(long*)dyp(h) = dua(h);
+        *(long*)dyp(h) = (long)dua(h);
         return h;
     }
     internal static unsafe std.ig* duc(std.ig* _Arg) {
@@ -559,7 +559,7 @@ internal partial class Module1 {
     internal static unsafe hd* duv(hd* h, std.hc* _Al) {
         std._One_then_variadic_args_t n;
         dun((std.hk*)h, n, duw(_Al));
-        *(long*)dww(h) = duu(h);
+        *(long*)dww(h) = (long)duu(h);
         return h;
     }
     internal static unsafe std.hc* duw(std.hc* _Arg) {
@@ -619,7 +619,7 @@ internal partial class Module1 {
     internal static unsafe hg* dvn(hg* h, std.hf* _Al) {
         std._One_then_variadic_args_t n;
         dvg((std.hm*)h, n, dvo(_Al));
-        *(long*)dxp(h) = dvm(h);
+        *(long*)dxp(h) = (long)dvm(h);
         return h;
     }
     internal static unsafe std.hf* dvo(std.hf* _Arg) {
@@ -679,7 +679,7 @@ internal partial class Module1 {
     internal static unsafe hj* dwf(hj* h, std.hi* _Al) {
         std._One_then_variadic_args_t n;
         dvy((std.ho*)h, n, dwg(_Al));
-        *(long*)dyi(h) = dwe(h);
+        *(long*)dyi(h) = (long)dwe(h);
         return h;
     }
     internal static unsafe std.hi* dwg(std.hi* _Arg) {
@@ -714,10 +714,10 @@ internal partial class Module1 {
         return h;
     }
     internal static unsafe void dwq(std.hd* h, std.hs* _Pnode) {
-        dxe(fyk(h), _Pnode);
+        dxd(fyk(h), _Pnode, 1uL);
     }
     internal static unsafe void dwr(std.hd* h) {
-        dwq(h, *(long*)dww(h));
+        dwq(h, (std.hs*)*(long*)dww(h));
     }
     internal static unsafe void dws(hl* h) {
         dwr((std.hd*)h);
@@ -770,10 +770,10 @@ internal partial class Module1 {
         dxg(h);
     }
     internal static unsafe void dxj(hg* h, std.hx* _Pnode) {
-        dxx(fym(h), _Pnode);
+        dvk(fym(h), _Pnode, 1uL);
     }
     internal static unsafe void dxk(hg* h) {
-        dxj(h, *(long*)dxp(h));
+        dxj(h, (std.hx*)*(long*)dxp(h));
     }
     internal static unsafe void dxl(std.hn* h) {
         dxk((std.hg*)h);

@@ -5,7 +5,7 @@ internal partial class Module1
 {
     internal unsafe static std.gy* fyh(std.ha* h)
     {
-        std.gy* n = fyg((std.gz*)h);
+        std.gy* n = dot((std.gz*)h);
         return n;
     }
     internal unsafe static std.gx** fyi(std.ha* h)
@@ -97,7 +97,7 @@ internal partial class Module1
     }
     internal unsafe static void ehw(std.jd* h, std.js* _Pnode)
     {
-        eim(eie(h), _Pnode);
+        DeallocateCategoryNode(eie(h), _Pnode);
     }
     internal unsafe static void ehx(std.jd* h)
     {
@@ -170,7 +170,7 @@ internal partial class Module1
     }
     internal unsafe static void eir(std.jg* h, std.jv* _Pnode)
     {
-        ejh(eiz(h), _Pnode);
+        DeallocateHardwareNode(eiz(h), _Pnode);
     }
     internal unsafe static void eis(std.jg* h)
     {
@@ -321,7 +321,7 @@ internal partial class Module1
     internal unsafe static string ejv(std.de* in_str)
     {
         string h = null;
-        h = new System.String(czp(in_str));
+        h = new System.String(GetStringPointer(in_str));
         string n = h;
         return n;
     }
@@ -516,7 +516,7 @@ internal partial class Module1
     }
     internal unsafe static ulong emg(sbyte* _First)
     {
-        ulong h = strlen(_First);
+        ulong h = CharLength(_First);
         return h;
     }
     internal unsafe static std.km* elp(std.km* h, sbyte* _Ptr)
@@ -870,9 +870,9 @@ internal partial class Module1
     internal unsafe static char* fxc(std.dh* h)
     {
         char* n = (char*)(h);
-        if (czk(h))
+        if (IsLargeString(h))
         {
-            n = czl((char*)*(long*)h);
+            n = UnfancyPointer((char*)*(long*)h);
         }
         char* p = n;
         return p;
@@ -945,7 +945,7 @@ internal partial class Module1
         void* h;
         if (_Bytes >= 4096uL)
         {
-            h = ept(_Bytes);
+            h = epu(_Bytes);
         }
         else if (_Bytes != 0uL)
         {

@@ -6,9 +6,9 @@ using NS_IntelBenchmarkSdkWrapper;
 using NS_OverclockingSdkWrapper;
 
 internal unsafe partial class SdkWrapper_main {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0, ulong p1);
+    internal static void delete(void* p0, ulong p1) => NativeMemory.Free(p0);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsBenchmarkSdkInstalled() {
@@ -100,7 +100,7 @@ internal unsafe partial class SdkWrapper_main {
     internal static char* _Ptr2(std.dh* _Ptr) {
         char* ret = (char*)_Ptr;
 
-        if (czk(_Ptr)) {
+        if (Module1.IsLargeString(_Ptr)) {
 
             ret = _Unfancy_maybe_null((char*)*(long*)_Ptr);
 

@@ -797,7 +797,7 @@ internal static partial class Module1
 
     internal static unsafe std.gi* dmx(std.gi* h, std.el* _Pnode, std.em* _Plist)
     {
-        dfy((std.dv*)h, _Pnode, _Plist);
+        dha((std.dr*)h, _Pnode, _Plist);
         return h;
     }
 
@@ -919,7 +919,7 @@ internal static partial class Module1
         bool flag = !ejp();
         if (!flag)
         {
-            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(dpc(profile));
+            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile));
         }
     }
 
@@ -936,7 +936,7 @@ internal static partial class Module1
     {
         if (ejp())
         {
-            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(dpc(profile), ejv(hashTag));
+            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile), ejv(hashTag));
         }
     }
 
