@@ -61,4 +61,53 @@ namespace std
     internal struct gq { }
     internal struct gw { }
     internal struct ku { }
+
+    // The same list instantiations under the names of OverclockingSdkWrapper.cs (list0..list7 and their parts).
+    internal struct _Compressed_pair0 { }
+    internal struct _Compressed_pair1 { }
+    internal struct _List_alloc0 { }
+    internal struct _List_alloc1 { }
+    internal struct _List_alloc2 { }
+    internal struct _List_alloc3 { }
+    internal struct _List_alloc4 { }
+    internal struct _List_alloc5 { }
+    internal struct _List_alloc6 { }
+    internal struct _List_alloc7 { }
+    internal struct _List_buy0 { }
+    internal struct _List_buy3 { }
+    internal struct _List_const_iterator0 { }
+    internal struct _List_const_iterator1 { }
+    internal struct _List_node0 { }
+    internal struct _List_node1 { }
+    internal struct _List_node2 { }
+    internal struct _List_node3 { }
+    internal struct _List_node4 { }
+    internal struct _List_node5 { }
+    internal struct _List_node6 { }
+    internal struct _List_node7 { }
+    internal struct _List_unchecked_const_iterator0 { }
+    internal struct _List_unchecked_const_iterator1 { }
+    internal struct _List_unchecked_const_iterator5 { }
+    internal struct _List_unchecked_iterator0 { }
+    internal struct _List_unchecked_iterator2 { }
+    internal struct _List_unchecked_iterator3 { }
+    internal struct _List_unchecked_iterator4 { }
+    internal struct _List_unchecked_iterator5 { }
+    internal struct _List_unchecked_iterator6 { }
+    internal struct _List_val0 { }
+    internal struct _List_val1 { }
+    internal struct _List_val2 { }
+    internal struct _List_val3 { }
+    internal struct _List_val4 { }
+    internal struct _List_val5 { }
+    internal struct _List_val6 { }
+    internal struct allocator7 { }
+    internal struct list0 { }
+    internal struct list1 { }
+    internal struct list2 { }
+    internal struct list3 { }
+    internal struct list4 { }
+    internal struct list5 { }
+    internal struct list6 { }
+    internal struct vector0 { }
 }

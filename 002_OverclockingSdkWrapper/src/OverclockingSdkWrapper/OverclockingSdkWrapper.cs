@@ -2,16 +2,15 @@ using System;
 using System.Runtime.InteropServices;
 
 using IntelOverclockingSDK;
+using NS_OverclockingSdkWrapper;
 
-namespace NS_OverclockingSdkWrapper
-{
 #pragma warning disable IDE0044, IDE0060, IDE0066, IDE1006, IDE0034, IDE0002, IDE1007, CS0109, IDE0059
 
     partial class Module1
     {
         internal static unsafe void MonitoringLibrary_MonitoringLibraryImpl_Start(CMonitoringLibraryImpl* h)
         {
-            if (MonitoringLibrary_MonitoringLibraryImpl_IsGlobalOcLibraryOk())
+            if (IsMonitoringLibraryAvailable())
             {
                 IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.Start();
             }
@@ -19,7 +18,7 @@ namespace NS_OverclockingSdkWrapper
         
         internal static unsafe void MonitoringLibrary_MonitoringLibraryImpl_Stop(CMonitoringLibraryImpl* h)
         {
-            if (MonitoringLibrary_MonitoringLibraryImpl_IsGlobalOcLibraryOk())
+            if (IsMonitoringLibraryAvailable())
             {
                 IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.Stop();
             }
@@ -29,7 +28,7 @@ namespace NS_OverclockingSdkWrapper
         internal static unsafe bool MonitoringLibrary_MonitoringLibraryImpl_isRunning(CMonitoringLibraryImpl* h)
         {
             bool result;
-            if (!MonitoringLibrary_MonitoringLibraryImpl_IsGlobalOcLibraryOk())
+            if (!IsMonitoringLibraryAvailable())
             {
                 result = false;
             }
@@ -1040,4 +1039,3 @@ namespace NS_OverclockingSdkWrapper
     }
 #pragma warning restore IDE0044, IDE0060, IDE0066, IDE1006, IDE0034, IDE0002, IDE1007, CS0109, IDE0059
 
-}

@@ -1,0 +1,41 @@
+using System.Runtime.InteropServices;
+using System.Threading;
+using NS_OverclockingSdkWrapper;
+using Xunit;
+
+public unsafe class CriticalSectionTests
+{
+    // The lock of OverclockingSdkWrapper.cs (named) or of Module1.cs: construct, Lock, AutoLock, UnLock, destruct.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void HeldLockKeepsASecondThreadOut(bool named)
+    {
+        delegate*<CCriticalSectionLock*, CCriticalSectionLock*> construct = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_CCriticalSectionLock : &Module1.arf;
+        delegate*<CCriticalSectionLock*, void> destruct = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock__CCriticalSectionLock : &Module1.arg;
+        delegate*<CCriticalSectionLock*, void> enter = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_Lock : &Module1.arh;
+        delegate*<CCriticalSectionLock*, void> leave = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_UnLock : &Module1.ari;
+        delegate*<CCriticalSectionLock.AutoLock*, CCriticalSectionLock*, CCriticalSectionLock.AutoLock*> autoLock = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_AutoLock_AutoLock : &Module1.arj;
+        delegate*<CCriticalSectionLock.AutoLock*, void> autoUnlock = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_AutoLock__AutoLock : &Module1.ark;
+        CCriticalSectionLock* section = construct((CCriticalSectionLock*)NativeMemory.AllocZeroed((nuint)sizeof(CCriticalSectionLock)));
+        bool entered = false;
+        Thread other = new Thread(() =>
+        {
+            enter(section);
+            entered = true;
+            leave(section);
+        });
+
+        CCriticalSectionLock.AutoLock held;
+        autoLock(&held, section);
+        other.Start();
+        Assert.False(other.Join(200));
+        enter(section);
+        autoUnlock(&held);
+        Assert.False(other.Join(100));
+        leave(section);
+        Assert.True(other.Join(5000));
+        Assert.True(entered);
+        destruct(section);
+    }
+}

@@ -1,0 +1,35 @@
+using IntelOverclockingSDK;
+using NS_OverclockingSdkWrapper;
+using Xunit;
+
+public unsafe class MonitoringTests
+{
+    // The calls of Module1.cs with A's InitializeMonitoring, or the x64 copies of OverclockingSdkWrapper.cs and SdkWrapper_main.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void MonitoringInitializesStartsAndStops(bool named)
+    {
+        delegate*<CMonitoringLibraryImpl*, void> initialize = named ? &SdkWrapper_main.CMonitoringLibraryImpl_CMonitoringLibraryImpl : &Module1.InitializeMonitoring;
+        delegate*<CMonitoringLibraryImpl*, bool> initializeCheck = named ? &SdkWrapper_main.CMonitoringLibraryImpl_InitializeCheck : &Module1.anp;
+        delegate*<CMonitoringLibraryImpl*, int> count = named ? &SdkWrapper_main.CMonitoringLibraryImpl_GetNumberOfAvailableMonitors : &Module1.anq;
+        delegate*<CMonitoringLibraryImpl*, MonitorId_t, bool> isReady = named ? &SdkWrapper_main.CMonitoringLibraryImpl_MonitorIsReady : &Module1.ant;
+        delegate*<CMonitoringLibraryImpl*, void> start = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Start : &Module1.anu;
+        delegate*<CMonitoringLibraryImpl*, void> stop = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop : &Module1.anv;
+        delegate*<CMonitoringLibraryImpl*, bool> isRunning = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning : &Module1.anw;
+        CMonitoringLibraryImpl* monitoring = (CMonitoringLibraryImpl*)Module1.asg(Host.Wrapper);
+        Host.Sdk.MonitoringLib = new MonitoringLibrary();
+
+        Assert.False(initializeCheck(monitoring));
+        initialize(monitoring);
+        Assert.True(initializeCheck(monitoring));
+        Assert.Equal(4, count(monitoring));
+        Assert.False(isReady(monitoring, (MonitorId_t)2));
+        start(monitoring);
+        Assert.True(isRunning(monitoring));
+        Assert.True(isReady(monitoring, (MonitorId_t)2));
+        Assert.False(isReady(monitoring, (MonitorId_t)9));
+        stop(monitoring);
+        Assert.False(isRunning(monitoring));
+    }
+}
