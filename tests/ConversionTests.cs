@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 public unsafe class ConversionTests
@@ -13,5 +14,34 @@ public unsafe class ConversionTests
         Assert.Equal(text, Module1.ToManagedString(value));
         Assert.Equal(text, Module1.ejv(value));
         Assert.Equal(text, SdkWrapper_main.convert_from_cpp_str(value));
+    }
+
+    // A's and B's conversions, the nuget package's, and SdkWrapper_main's (which has no decimal conversion).
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    [InlineData(2)]
+    public void ValuesConvertBetweenDoubleAndDecimal(int copy)
+    {
+        delegate*<ValueType, double> toDouble = copy == 0 ? &Module1.ToDouble : copy == 1 ? &Module1.eoz : &SdkWrapper_main.convert_from_GlobalCPUPowerLimitMax;
+        delegate*<double, ValueType> toDecimal = copy == 0 ? &Module1.ToDecimalValue : copy == 1 ? &Module1.ekb : null;
+
+        Assert.Equal(-1.25, toDouble(-1.25m));
+        Assert.Equal(0.0, toDouble(null));
+        Assert.True(toDecimal == null || toDecimal(2.5).Equals(2.5m));
+    }
+
+    [Fact]
+    public void Win32ErrorsBecomeHresultsAndOverflowIsOne()
+    {
+        uint product = 7;
+
+        Assert.Equal(0, Module1.HRESULT_FROM_WIN32(0u));
+        Assert.Equal(unchecked((int)0x80070005), Module1.HRESULT_FROM_WIN32(5u));
+        Assert.Equal(unchecked((int)0x80004005), Module1.HRESULT_FROM_WIN32(0x80004005u));
+        Assert.Equal(unchecked((int)0x80070216), Module1.erk(&product, 65536u, 65536u));
+        Assert.Equal(7u, product);
+        Assert.Equal(0, Module1.erk(&product, 300u, 7u));
+        Assert.Equal(2100u, product);
     }
 }

@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.IO;
+using IntelOverclockingSDK;
+using NS_OverclockingSdkWrapper;
+using Xunit;
+
+public unsafe class ProfileTests
+{
+    // x86 names: Module1.2.cs, OverclockingSdkWrapper.cs (test_app) and CProfileLibraryImpl; x64 names: the nuget
+    // package's, 002's Module1.cs and SPP's.
+    private struct Profiles
+    {
+        internal delegate*<CProfileLibraryImpl*, void> Initialize;
+        internal delegate*<CProfileLibraryImpl*, bool> InitializeCheck;
+        internal delegate*<CProfileLibraryImpl*, XtuTuningProfile*, std.de*, void> Add;
+        internal delegate*<CProfileLibraryImpl*, std.de*, bool> Propose;
+        internal delegate*<CProfileLibraryImpl*, std.de*, std.de*, ExportState> Export;
+        internal delegate*<CProfileLibraryImpl*, std.de*, std.de*, ExportState> Import;
+    }
+
+    private static Profiles Copy(bool named)
+    {
+        return named
+            ? new Profiles { Initialize = &Module1.ejq, InitializeCheck = &Module1.ejo, Add = &Module1.dpd, Propose = &Module1.dpe, Export = &Module1.dpf, Import = &Module1.dpg }
+            : new Profiles { Initialize = &Module1.ProfileLibraryInitialize, InitializeCheck = &Module1.ProfileLibraryInitializeCheck, Add = &Module1.ProfileLibraryAddProfile, Propose = &Module1.ProfileLibraryProposeProfile, Export = &Module1.ProfileLibraryExportDefaultProfile, Import = &Module1.ProfileLibraryImportProfile };
+    }
+
+    private static CProfileLibraryImpl* FreshProfiles(out ProfileLibrary sdk)
+    {
+        CProfileLibraryImpl* profiles = (CProfileLibraryImpl*)Module1.asf(Host.Wrapper);
+        Host.Sdk.TuningLib = new TuningLibrary();
+        sdk = Host.Sdk.ProfileLib = new ProfileLibrary(Host.Sdk);
+        return profiles;
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void ProfileIsAddedUpdatedProposedExportedRemovedAndImported(bool named)
+    {
+        Profiles copy = Copy(named);
+        CProfileLibraryImpl* profiles = FreshProfiles(out ProfileLibrary sdk);
+        XtuTuningProfile* quiet = Host.NewProfile("Quiet", (1u, 42.0), (2u, -0.05));
+        XtuTuningProfile* louder = Host.NewProfile("Quiet", (1u, 44.0));
+        std.de* file = Host.NewString(Path.Combine(Path.GetTempPath(), $"OverclockingSdkWrapper-test-{named}.txt"));
+
+        Assert.False(copy.InitializeCheck(profiles));
+        copy.Initialize(profiles);
+        Assert.True(copy.InitializeCheck(profiles));
+        copy.Add(profiles, quiet, Host.NewString("quiet-v1"));
+        Assert.Equal(new Dictionary<uint, decimal> { [1] = 42m, [2] = -0.05m }, sdk.Profiles["Quiet"].Values);
+        Assert.Equal("quiet-v1", sdk.HashTags["Quiet"]);
+        if (named)
+        {
+            Module1.dob(profiles, louder);
+        }
+        else
+        {
+            default(CProfileLibraryImpl).UpdateProfile(*louder);
+        }
+        Assert.Equal(new Dictionary<uint, decimal> { [1] = 44m }, sdk.Profiles["Quiet"].Values);
+        if (named)
+        {
+            Module1.dob(profiles, quiet, Host.NewString("quiet-v2"));
+        }
+        else
+        {
+            default(CProfileLibraryImpl).UpdateProfile(*quiet, "quiet-v2");
+        }
+        Assert.Equal(("quiet-v2", 42m), (sdk.HashTags["Quiet"], sdk.Profiles["Quiet"].Values[1]));
+        Assert.True(copy.Propose(profiles, &quiet->Name));
+        Assert.Equal(42m, Host.Sdk.TuningLib.Controls[1].Pending);
+        Assert.Equal(ExportState.Succeeded, copy.Export(profiles, &quiet->Name, file));
+        if (named)
+        {
+            Module1.doc(profiles, &quiet->Name);
+        }
+        else
+        {
+            default(CProfileLibraryImpl).RemoveProfile("Quiet");
+        }
+        Assert.Empty(sdk.Profiles);
+        Assert.Equal(ExportState.Succeeded, copy.Import(profiles, &quiet->Name, file));
+        Assert.Equal(new Dictionary<uint, decimal> { [1] = 42m, [2] = -0.05m }, sdk.Profiles["Quiet"].Values);
+        File.Delete(Module1.ToManagedString(file));
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void UnknownProfileNameIsNeitherProposedNorExportedNorImported(bool named)
+    {
+        Profiles copy = Copy(named);
+        CProfileLibraryImpl* profiles = FreshProfiles(out ProfileLibrary sdk);
+        std.de* ghost = Host.NewString("Ghost");
+        string file = Path.Combine(Path.GetTempPath(), "OverclockingSdkWrapper-test-ghost.txt");
+
+        Assert.False(copy.Propose(profiles, ghost));
+        Assert.Equal(ExportState.Failed, copy.Export(profiles, ghost, Host.NewString(file)));
+        Assert.False(File.Exists(file));
+        Assert.Equal(ExportState.Failed, copy.Import(profiles, ghost, Host.NewString(file)));
+        Assert.Empty(sdk.Profiles);
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using IntelOverclockingSDK;
+using NS_OverclockingSdkWrapper;
+using Xunit;
+
+public unsafe class TuningTests
+{
+    // Module1.cs's calls, or the named copies of OverclockingSdkWrapper.cs.
+    private struct Tuning
+    {
+        internal delegate*<CTuningLibraryImpl*, void> Initialize;
+        internal delegate*<CTuningLibraryImpl*, bool> InitializeCheck;
+        internal delegate*<CTuningLibraryImpl*, int> ProcessorFamily;
+        internal delegate*<CTuningLibraryImpl*, bool>[] Areas;
+        internal delegate*<CTuningLibraryImpl*, ControlId_t, double> Value;
+        internal delegate*<CTuningLibraryImpl*, ControlId_t, bool> IsTunable;
+        internal delegate*<CTuningLibraryImpl*, ControlId_t, bool> IsRealTime;
+        internal delegate*<CTuningLibraryImpl*, ControlId_t, double, bool*, bool> Tune;
+        internal delegate*<CTuningLibraryImpl*, bool, bool> ApplyChanges;
+        internal delegate*<CTuningLibraryImpl*, void> Restart;
+        internal delegate*<CTuningLibraryImpl*, int, void> SetTuningDelay;
+    }
+
+    private static Tuning Copy(bool named)
+    {
+        return named ? new Tuning
+        {
+            Initialize = &Module1.TuningLibrary_CTuningLibraryImpl_Initialize,
+            InitializeCheck = &Module1.TuningLibrary_CTuningLibraryImpl_InitializeCheck,
+            ProcessorFamily = &Module1.TuningLibrary_CTuningLibraryImpl_GetProcessorFamily,
+            Areas = new delegate*<CTuningLibraryImpl*, bool>[] { &Module1.TuningLibrary_CTuningLibraryImpl_IsBclkTunable, &Module1.TuningLibrary_CTuningLibraryImpl_IsProcessorCoreTunable, &Module1.TuningLibrary_CTuningLibraryImpl_IsProcessorGraphicTunable, &Module1.TuningLibrary_CTuningLibraryImpl_IsProcessorRingCacheTunable, &Module1.TuningLibrary_CTuningLibraryImpl_IsProcessorEdramTunable, &Module1.TuningLibrary_CTuningLibraryImpl_IsMemoryTunable },
+            Value = &Module1.TuningLibrary_CTuningLibraryImpl_GetTuningControlValueByID,
+            IsTunable = &Module1.TuningLibrary_CTuningLibraryImpl_IsControlTunable,
+            IsRealTime = &Module1.TuningLibrary_CTuningLibraryImpl_IsControlTunable_RealTime,
+            Tune = &Module1.TuningLibrary_CTuningLibraryImpl_Tune,
+            ApplyChanges = &Module1.TuningLibrary_CTuningLibraryImpl_ApplyChanges,
+            Restart = &Module1.TuningLibrary_CTuningLibraryImpl_Restart,
+            SetTuningDelay = &Module1.TuningLibrary_CTuningLibraryImpl_SetTuningDelay,
+        } : new Tuning
+        {
+            Initialize = &Module1.aoc,
+            InitializeCheck = &Module1.aod,
+            ProcessorFamily = &Module1.aoh,
+            Areas = new delegate*<CTuningLibraryImpl*, bool>[] { &Module1.aoj, &Module1.aok, &Module1.aol, &Module1.aom, &Module1.aon, &Module1.aoo },
+            Value = &Module1.aoi,
+            IsTunable = &Module1.aow,
+            IsRealTime = &Module1.aox,
+            Tune = &Module1.aoy,
+            ApplyChanges = &Module1.aoq,
+            Restart = &Module1.aov,
+            SetTuningDelay = &Module1.aoz,
+        };
+    }
+
+    private static CTuningLibraryImpl* FreshTuning(out TuningLibrary sdk)
+    {
+        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.ash(Host.Wrapper);
+        sdk = Host.Sdk.TuningLib = new TuningLibrary();
+        return tuning;
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void TuneHoldsTheValueUntilApplyChanges(bool named)
+    {
+        Tuning copy = Copy(named);
+        CTuningLibraryImpl* tuning = FreshTuning(out TuningLibrary sdk);
+        sdk.ProcessorFamily = 7;
+        sdk.BclkTunable = sdk.ProcessorGraphicTunable = sdk.ProcessorEdramTunable = true;
+        bool requiresReboot = false;
+
+        Assert.False(copy.InitializeCheck(tuning));
+        copy.Initialize(tuning);
+        Assert.True(copy.InitializeCheck(tuning));
+        Assert.Equal(7, copy.ProcessorFamily(tuning));
+        foreach (var area in copy.Areas)
+        {
+            Assert.True(area(tuning));
+        }
+        Assert.True(copy.IsTunable(tuning, (ControlId_t)1));
+        Assert.False(copy.IsRealTime(tuning, (ControlId_t)1));
+        Assert.Equal(40.0, copy.Value(tuning, (ControlId_t)1));
+        Assert.True(copy.Tune(tuning, (ControlId_t)1, 45.5, &requiresReboot));
+        Assert.Equal(40.0, copy.Value(tuning, (ControlId_t)1));
+        Assert.True(copy.ApplyChanges(tuning, false));
+        Assert.Equal(45.5, copy.Value(tuning, (ControlId_t)1));
+        copy.Restart(tuning);
+        copy.SetTuningDelay(tuning, 250);
+        Assert.Equal((1, 250), (sdk.Restarts, sdk.TuningDelay));
+    }
+
+    [Fact]
+    public void ListenersAreStoredInTheLibrary()
+    {
+        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.ash(Host.Wrapper);
+        ITuningLibrary.OnApplyChangesListener applyListener;
+        ITuningLibrary.OnProposeChangesListener proposeListener;
+
+        Module1.aop(tuning, &applyListener);
+        Assert.True(*(void**)((byte*)tuning + 4) == &applyListener);
+        Module1.aor(tuning, &proposeListener);
+        Assert.True(*(void**)((byte*)tuning + 8) == &proposeListener);
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void FixedControlsRefuseTuneAndRealTimeControlsTakeItAtOnce(bool named)
+    {
+        Tuning copy = Copy(named);
+        CTuningLibraryImpl* tuning = FreshTuning(out TuningLibrary sdk);
+        bool requiresReboot = false;
+
+        Assert.False(copy.IsTunable(tuning, (ControlId_t)3));
+        Assert.False(copy.Tune(tuning, (ControlId_t)3, 90.0, &requiresReboot));
+        Assert.Equal(100.0, copy.Value(tuning, (ControlId_t)3));
+        Assert.True(copy.IsRealTime(tuning, (ControlId_t)2));
+        Assert.True(copy.Tune(tuning, (ControlId_t)2, -0.125, &requiresReboot));
+        Assert.Equal(-0.125, copy.Value(tuning, (ControlId_t)2));
+        if (named)
+        {
+            Assert.Throws<NullReferenceException>(() => copy.Value(tuning, (ControlId_t)99));
+        }
+        else
+        {
+            Assert.Equal(0.0, copy.Value(tuning, (ControlId_t)99));
+        }
+    }
+}
