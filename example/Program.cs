@@ -140,7 +140,7 @@ internal static unsafe class Program
         Show($"Profile ExportDefaultProfile(Quiet, {file})", Module1.ProfileLibraryExportDefaultProfile(profiles, &profile->Name, filepath));
         default(CProfileLibraryImpl).RemoveProfile("Quiet");
         Show("Profile RemoveProfile(Quiet); held", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Profiles.ContainsKey("Quiet"));
-        Show("Profile ImportProfile(Quiet)", Module1.ProfileLibraryImportProfile(profiles, &profile->Name, filepath));
+        Show($"Profile ImportProfile(Quiet, {file})", Module1.ProfileLibraryImportProfile(profiles, &profile->Name, filepath));
         Show("Profile held after the import", string.Join(", ", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Profiles["Quiet"].Values));
         File.Delete(file);
 

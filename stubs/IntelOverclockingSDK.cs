@@ -150,7 +150,6 @@ namespace IntelOverclockingSDK
         private readonly OverclockingLibrary sdk;
         internal readonly Dictionary<string, TuningProfile> Profiles = new Dictionary<string, TuningProfile>();
         internal readonly Dictionary<string, string> HashTags = new Dictionary<string, string>();
-        private readonly Dictionary<string, string> exports = new Dictionary<string, string>();
 
         internal ProfileLibrary(OverclockingLibrary sdk)
         {
@@ -211,19 +210,17 @@ namespace IntelOverclockingSDK
                 lines.Add(value.Key + "=" + value.Value.ToString(CultureInfo.InvariantCulture));
             }
             File.WriteAllLines(filepath, lines);
-            exports[profileName] = filepath;
             return ExportState.Succeeded;
         }
 
-        // Reads back the file the profile was exported to, holds the profile again and gives the file's path.
-        internal ExportState ImportProfile(string profileId, out string filepath)
+        // Reads the profile from the file at the given path and holds it again; fails for a file that does not hold it.
+        internal ExportState ImportProfile(string profileId, ref string filepath)
         {
-            if (!exports.TryGetValue(profileId, out filepath) || !File.Exists(filepath))
+            string[] lines = File.Exists(filepath) ? File.ReadAllLines(filepath) : new string[0];
+            if (lines.Length < 2 || lines[0] != profileId)
             {
-                filepath = null;
                 return ExportState.Failed;
             }
-            string[] lines = File.ReadAllLines(filepath);
             TuningProfile profile = new TuningProfile(lines[0]);
             for (int i = 2; i < lines.Length; i++)
             {

@@ -32,6 +32,16 @@ public unsafe class ConversionTests
     }
 
     [Fact]
+    public void NativeTimestampsBecomeDates()
+    {
+        DateTime date = new DateTime(2026, 12, 11, 10, 30, 0, DateTimeKind.Utc);
+        long seconds = new DateTimeOffset(date).ToUnixTimeSeconds();
+
+        Assert.Equal((date, DateTimeKind.Utc), (Module1.ConvertToDateTime(seconds), Module1.ConvertToDateTime(seconds).Kind));
+        Assert.Equal(date, Module1.dpb(seconds));
+    }
+
+    [Fact]
     public void Win32ErrorsBecomeHresultsAndOverflowIsOne()
     {
         uint product = 7;

@@ -80,9 +80,12 @@ public unsafe class ProfileTests
             default(CProfileLibraryImpl).RemoveProfile("Quiet");
         }
         Assert.Empty(sdk.Profiles);
-        Assert.Equal(ExportState.Succeeded, copy.Import(profiles, &quiet->Name, file));
+        // The import reads the file the caller names, here the exported file after it was moved.
+        std.de* moved = Host.NewString(Module1.ToManagedString(file) + ".moved");
+        File.Move(Module1.ToManagedString(file), Module1.ToManagedString(moved), true);
+        Assert.Equal(ExportState.Succeeded, copy.Import(profiles, &quiet->Name, moved));
         Assert.Equal(new Dictionary<uint, decimal> { [1] = 42m, [2] = -0.05m }, sdk.Profiles["Quiet"].Values);
-        File.Delete(Module1.ToManagedString(file));
+        File.Delete(Module1.ToManagedString(moved));
     }
 
     [Theory]

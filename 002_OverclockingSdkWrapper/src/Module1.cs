@@ -36,7 +36,7 @@ internal partial class Module1 {
             n = (ExportState) 0;
         } else {
             string p = ejv(filepath);
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(ejv(profileId), out p);
+            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(ejv(profileId), ref p);
         }
         return n;
     }

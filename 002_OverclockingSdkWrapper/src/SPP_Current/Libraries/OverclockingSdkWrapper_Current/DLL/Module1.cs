@@ -1046,6 +1046,6 @@ internal static partial class Module1
 
     internal static DateTime dpb(long in_dt)
     {
-        return Convert.ToDateTime(in_dt);
+        return DateTimeOffset.FromUnixTimeSeconds(in_dt).UtcDateTime;
     }
 }

@@ -6,7 +6,7 @@ internal partial class Module1
 {
     internal static DateTime ConvertToDateTime(long in_dt)
     {
-        return Convert.ToDateTime(in_dt);
+        return DateTimeOffset.FromUnixTimeSeconds(in_dt).UtcDateTime;
     }
 
     internal static unsafe void ProfileLibraryAddProfile(CProfileLibraryImpl* self, XtuTuningProfile* profile, std.de* hashTag)
@@ -32,7 +32,7 @@ internal partial class Module1
             return default(ExportState);
         }
         string path = ToManagedString(filepath);
-        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(ToManagedString(profileId), out path);
+        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(ToManagedString(profileId), ref path);
     }
 
     internal static unsafe std.hb* MoveImportList(std.hb* _Val)
