@@ -14,7 +14,7 @@ public unsafe class BenchmarkTests
         return handlers?.GetInvocationList().Select(handler => handler.Method.Name).ToArray() ?? new string[0];
     }
 
-    // The calls of Module1 (OverclockingSdkWrapperLibrary) or of SdkWrapper_main.
+    // The calls of Module1 or of SdkWrapper_main.
     [Theory]
     [InlineData(false)]
     [InlineData(true)]

@@ -16,7 +16,7 @@ public unsafe class ConversionTests
         Assert.Equal(text, SdkWrapper_main.convert_from_cpp_str(value));
     }
 
-    // A's and B's conversions, the nuget package's, and SdkWrapper_main's (which has no decimal conversion).
+    // The x86 build's conversions, the x64 build's, and SdkWrapper_main's (which has no decimal conversion).
     [Theory]
     [InlineData(0)]
     [InlineData(1)]

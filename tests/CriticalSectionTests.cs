@@ -5,7 +5,7 @@ using Xunit;
 
 public unsafe class CriticalSectionTests
 {
-    // The lock of OverclockingSdkWrapper.cs (named) or of Module1.cs: construct, Lock, AutoLock, UnLock, destruct.
+    // The x64 build's lock (named) or the x86 build's: construct, Lock, AutoLock, UnLock, destruct.
     [Theory]
     [InlineData(false)]
     [InlineData(true)]

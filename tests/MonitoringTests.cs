@@ -4,7 +4,7 @@ using Xunit;
 
 public unsafe class MonitoringTests
 {
-    // The calls of Module1.cs with A's InitializeMonitoring, or the x64 copies of OverclockingSdkWrapper.cs and SdkWrapper_main.
+    // The x86 build's calls, or the x64 copies of Module1 and SdkWrapper_main.
     [Theory]
     [InlineData(false)]
     [InlineData(true)]

@@ -6,8 +6,7 @@ using Xunit;
 
 public unsafe class ProfileTests
 {
-    // x86 names: Module1.2.cs, OverclockingSdkWrapper.cs (test_app) and CProfileLibraryImpl; x64 names: the nuget
-    // package's, 002's Module1.cs and SPP's.
+    // The x86 build's calls with CProfileLibraryImpl's, or the x64 build's named copies.
     private struct Profiles
     {
         internal delegate*<CProfileLibraryImpl*, void> Initialize;

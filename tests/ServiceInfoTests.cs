@@ -16,7 +16,7 @@ public unsafe class ServiceInfoTests
         }
     }
 
-    // Module1.cs's calls, or the named copies of OverclockingSdkWrapper.cs.
+    // The x86 build's calls, or the x64 build's named copies.
     [Theory]
     [InlineData(false)]
     [InlineData(true)]

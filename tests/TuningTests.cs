@@ -5,7 +5,7 @@ using Xunit;
 
 public unsafe class TuningTests
 {
-    // Module1.cs's calls, or the named copies of OverclockingSdkWrapper.cs.
+    // The x86 build's calls, or the x64 build's named copies.
     private struct Tuning
     {
         internal delegate*<CTuningLibraryImpl*, void> Initialize;

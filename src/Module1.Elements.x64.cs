@@ -1,7 +1,7 @@
 using System;
 using NS_OverclockingSdkWrapper;
 
-// The x64 build's members that the 002_ files call and the decompiler left out: a list node is next at 0, prev
+// The x64 build's members that its files call and the decompiler left out: a list node is next at 0, prev
 // at 8 and its value at 16; a list is its head at 0 and its size at 8; a wstring holds 8 chars or their pointer,
 // its size at 16 and its capacity at 24.
 internal partial class Module1

@@ -1,4 +1,4 @@
-// The C++ standard library types the x64 files name beside those of part 001 (001_.../src/std.cs).
+// The C++ standard library types the x64 files name beside those of std.cs.
 
 namespace std
 {
@@ -62,7 +62,7 @@ namespace std
     internal struct gw { }
     internal struct ku { }
 
-    // The same list instantiations under the names of OverclockingSdkWrapper.cs (list0..list7 and their parts).
+    // The same list instantiations under the names of Module1.Libraries.x64.cs (list0..list7 and their parts).
     internal struct _Compressed_pair0 { }
     internal struct _Compressed_pair1 { }
     internal struct _List_alloc0 { }

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using NS_OverclockingSdkWrapper;
 
-// The list members OverclockingSdkWrapper.cs calls under its own names: list0 is list<ClientTuningProposal>,
+// The list members Module1.Libraries.x64.cs calls under its own names: list0 is list<ClientTuningProposal>,
 // list2 a list of those lists, list3 list<ClientTuningProposalResult>, list4 list<ClientMonitor>,
 // list5 list<ClientSystemInfoItem>, list6 list<ClientTuningControl> and list7 list<double>, the same
 // instantiations the other x64 files hold under their short names.

@@ -1,4 +1,4 @@
-// The native types the x64 files name beside those of part 001 (001_.../src/Types.cs).
+// The native types the x64 files name beside those of src/Types.cs.
 using System.Runtime.InteropServices;
 
 namespace NS_OverclockingSdkWrapper
