@@ -58,19 +58,19 @@ internal static unsafe class Program
         // 1. The wrapper and its libraries.
         COverclockingSdkWrapper* wrapper = (COverclockingSdkWrapper*)Module1.GetInterface();
         Show("GetInterface()", $"0x{(long)wrapper:X}");
-        CProfileLibraryImpl* profiles = (CProfileLibraryImpl*)Module1.asf(wrapper);
-        CMonitoringLibraryImpl* monitoring = (CMonitoringLibraryImpl*)Module1.asg(wrapper);
-        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.ash(wrapper);
-        CServiceInfoLibraryImpl* serviceInfo = (CServiceInfoLibraryImpl*)Module1.asi(wrapper);
-        Show("asf, asg, ash, asi, asj (wrapper)", $"0x{(long)profiles:X}, 0x{(long)monitoring:X}, 0x{(long)tuning:X}, 0x{(long)serviceInfo:X}, 0x{(long)Module1.asj(wrapper):X}");
+        CProfileLibraryImpl* profiles = (CProfileLibraryImpl*)Module1.GetProfileLibrary(wrapper);
+        CMonitoringLibraryImpl* monitoring = (CMonitoringLibraryImpl*)Module1.GetMonitoringLibrary(wrapper);
+        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.GetTuningLibrary(wrapper);
+        CServiceInfoLibraryImpl* serviceInfo = (CServiceInfoLibraryImpl*)Module1.GetServiceInfoLibrary(wrapper);
+        Show("GetProfileLibrary() .. GetProcessLibrary() (wrapper)", $"0x{(long)profiles:X}, 0x{(long)monitoring:X}, 0x{(long)tuning:X}, 0x{(long)serviceInfo:X}, 0x{(long)Module1.GetProcessLibrary(wrapper):X}");
 
         // 2. Service information.
         Show("ServiceInfoLibrary InitializeCheck() before Initialize", Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_InitializeCheck(serviceInfo));
         Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_Initialize(serviceInfo);
         Show("ServiceInfoLibrary InitializeCheck() after Initialize", Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_InitializeCheck(serviceInfo));
-        CProcessorInfoImpl* processor = (CProcessorInfoImpl*)Module1.aqv(serviceInfo);
-        CWatchdogTimerInfoImp* watchdog = (CWatchdogTimerInfoImp*)Module1.aqu(serviceInfo);
-        COverclockingServiceInfo* service = (COverclockingServiceInfo*)Module1.aqw(serviceInfo);
+        CProcessorInfoImpl* processor = (CProcessorInfoImpl*)Module1.ServiceInfoLibraryGetProcessorInfo(serviceInfo);
+        CWatchdogTimerInfoImp* watchdog = (CWatchdogTimerInfoImp*)Module1.ServiceInfoLibraryGetWatchdogTimerInfo(serviceInfo);
+        COverclockingServiceInfo* service = (COverclockingServiceInfo*)Module1.ServiceInfoLibraryGetOverclockingServiceInfo(serviceInfo);
         Show("Processor GetPhysicalCpuCoreCount()", Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetPhysicalCpuCoreCount(processor));
         Show("Processor GetLogicalCpuCoreCount()", Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetLogicalCpuCoreCount(processor));
         Show("Processor GetOverclockableTurboBins()", Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetOverclockableTurboBins(processor));
@@ -85,14 +85,14 @@ internal static unsafe class Program
 
         // 3. Monitoring.
         Module1.InitializeMonitoring(monitoring);
-        Show("Monitoring Initialize(); InitializeCheck()", Module1.anp(monitoring));
-        Show("Monitoring GetNumberOfAvailableMonitors()", Module1.anq(monitoring));
+        Show("Monitoring Initialize(); InitializeCheck()", Module1.MonitoringLibraryInitializeCheck(monitoring));
+        Show("Monitoring GetNumberOfAvailableMonitors()", Module1.MonitoringLibraryGetNumberOfAvailableMonitors(monitoring));
         Module1.MonitoringLibrary_MonitoringLibraryImpl_Start(monitoring);
         Show("Monitoring Start(); isRunning()", Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning(monitoring));
-        Show("Monitoring MonitorIsReady(1)", Module1.ant(monitoring, (MonitorId_t)1));
+        Show("Monitoring MonitorIsReady(1)", Module1.MonitoringLibraryMonitorIsReady(monitoring, (MonitorId_t)1));
         Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop(monitoring);
         Show("Monitoring Stop(); isRunning()", Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning(monitoring));
-        Show("Monitoring MonitorIsReady(1)", Module1.ant(monitoring, (MonitorId_t)1));
+        Show("Monitoring MonitorIsReady(1)", Module1.MonitoringLibraryMonitorIsReady(monitoring, (MonitorId_t)1));
 
         // 4. Tuning.
         Module1.TuningLibrary_CTuningLibraryImpl_Initialize(tuning);
@@ -114,10 +114,10 @@ internal static unsafe class Program
         Module1.TuningLibrary_CTuningLibraryImpl_Restart(tuning);
         Show("Tuning Restart(); the SDK's restarts", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Restarts);
         ITuningLibrary.OnApplyChangesListener* applyListener = (ITuningLibrary.OnApplyChangesListener*)NativeMemory.AllocZeroed(8);
-        Module1.aop(tuning, applyListener);
+        Module1.TuningLibrarySetApplyChangesListener(tuning, applyListener);
         Show($"Tuning SetApplyChangesListener(0x{(long)applyListener:X})", $"0x{*(long*)((byte*)tuning + 4):X} stored");
         ITuningLibrary.OnProposeChangesListener* proposeListener = (ITuningLibrary.OnProposeChangesListener*)NativeMemory.AllocZeroed(8);
-        Module1.aor(tuning, proposeListener);
+        Module1.TuningLibrarySetProposeChangesListener(tuning, proposeListener);
         Show($"Tuning SetProposeChangesListener(0x{(long)proposeListener:X})", $"0x{*(long*)((byte*)tuning + 8):X} stored");
 
         // 5. Profiles.

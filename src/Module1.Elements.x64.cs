@@ -780,7 +780,7 @@ internal partial class Module1
         return h;
     }
 
-    // ClientTuningControl (apd's fields widened): an int, four doubles, a bool, a list<double> at 48, three bools, seven wstrings from 72, int, double, int.
+    // ClientTuningControl (MoveAssignClientTuningControl's fields widened): an int, four doubles, a bool, a list<double> at 48, three bools, seven wstrings from 72, int, double, int.
     internal static unsafe ClientTuningControl* eki(ClientTuningControl* h, ClientTuningControl* _Right)
     {
         byte* control = (byte*)h;

@@ -5,7 +5,7 @@ using NS_OverclockingSdkWrapper;
 internal unsafe partial class Module1
 {
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool anp(CMonitoringLibraryImpl* h)
+		internal static bool MonitoringLibraryInitializeCheck(CMonitoringLibraryImpl* h)
 		{
 			if(IsMonitoringLibraryAvailable())
 			{
@@ -14,7 +14,7 @@ internal unsafe partial class Module1
 			return false;
 		}
 
-		internal static int anq(CMonitoringLibraryImpl* h)
+		internal static int MonitoringLibraryGetNumberOfAvailableMonitors(CMonitoringLibraryImpl* h)
 		{
 			if(!IsMonitoringLibraryAvailable())
 			{
@@ -24,7 +24,7 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool ant(CMonitoringLibraryImpl* h, MonitorId_t id)
+		internal static bool MonitoringLibraryMonitorIsReady(CMonitoringLibraryImpl* h, MonitorId_t id)
 		{
 			if(!IsMonitoringLibraryAvailable())
 			{
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib.MonitorIsReady((uint)id);
 		}
 
-		internal static void anu(CMonitoringLibraryImpl* h)
+		internal static void MonitoringLibraryStart(CMonitoringLibraryImpl* h)
 		{
 			if(IsMonitoringLibraryAvailable())
 			{
@@ -41,7 +41,7 @@ internal unsafe partial class Module1
 			}
 		}
 
-		internal static void anv(CMonitoringLibraryImpl* h)
+		internal static void MonitoringLibraryStop(CMonitoringLibraryImpl* h)
 		{
 			if(IsMonitoringLibraryAvailable())
 			{
@@ -50,7 +50,7 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool anw(CMonitoringLibraryImpl* h)
+		internal static bool MonitoringLibraryIsRunning(CMonitoringLibraryImpl* h)
 		{
 			if(!IsMonitoringLibraryAvailable())
 			{
@@ -60,23 +60,23 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool anx()
+		internal static bool IsTuningLibraryAvailable()
 		{
 			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib ? true : false;
 		}
 
-		internal static void aoc(CTuningLibraryImpl* h)
+		internal static void TuningLibraryInitialize(CTuningLibraryImpl* h)
 		{
-			if(anx())
+			if(IsTuningLibraryAvailable())
 			{
 				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Initialize();
 			}
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aod(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryInitializeCheck(CTuningLibraryImpl* h)
 		{
-			if(anx())
+			if(IsTuningLibraryAvailable())
 			{
 				return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.InitializeCheck();
 			}
@@ -84,23 +84,23 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aog(CTuningLibraryImpl* h, std.ky* lst)
+		internal static bool TuningLibraryGetTurboRatioLimits(CTuningLibraryImpl* h, std.ky* lst)
 		{
 			return false;
 		}
 
-		internal static int aoh(CTuningLibraryImpl* h)
+		internal static int TuningLibraryGetProcessorFamily(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return -1;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.GetProcessorFamily();
 		}
 
-		internal static double aoi(CTuningLibraryImpl* h, ControlId_t controlID)
+		internal static double TuningLibraryGetTuningControlValueByID(CTuningLibraryImpl* h, ControlId_t controlID)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return 0.0;
 			}
@@ -113,9 +113,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aoj(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryIsBclkTunable(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -123,9 +123,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aok(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryIsProcessorCoreTunable(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -133,9 +133,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aol(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryIsProcessorGraphicTunable(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -143,9 +143,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aom(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryIsProcessorRingCacheTunable(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -153,9 +153,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aon(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryIsProcessorEdramTunable(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -163,47 +163,47 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aoo(CTuningLibraryImpl* h)
+		internal static bool TuningLibraryIsMemoryTunable(CTuningLibraryImpl* h)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.IsMemoryTunable();
 		}
 
-		internal static void aop(CTuningLibraryImpl* h, ITuningLibrary.OnApplyChangesListener* pListener)
+		internal static void TuningLibrarySetApplyChangesListener(CTuningLibraryImpl* h, ITuningLibrary.OnApplyChangesListener* pListener)
 		{
 			*(ITuningLibrary.OnApplyChangesListener**)((byte*)h + 4) = pListener;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aoq(CTuningLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool forceRestart)
+		internal static bool TuningLibraryApplyChanges(CTuningLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool forceRestart)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.ApplyChanges(forceRestart);
 		}
 
-		internal static void aor(CTuningLibraryImpl* h, ITuningLibrary.OnProposeChangesListener* pListener)
+		internal static void TuningLibrarySetProposeChangesListener(CTuningLibraryImpl* h, ITuningLibrary.OnProposeChangesListener* pListener)
 		{
 			*(ITuningLibrary.OnProposeChangesListener**)((byte*)h + 8) = pListener;
 		}
 
-		internal static void aov(CTuningLibraryImpl* h)
+		internal static void TuningLibraryRestart(CTuningLibraryImpl* h)
 		{
-			if(anx())
+			if(IsTuningLibraryAvailable())
 			{
 				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Restart();
 			}
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aow(CTuningLibraryImpl* h, ControlId_t nControlId)
+		internal static bool TuningLibraryIsControlTunable(CTuningLibraryImpl* h, ControlId_t nControlId)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -211,9 +211,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aox(CTuningLibraryImpl* h, ControlId_t nControlId)
+		internal static bool TuningLibraryIsControlTunableRealTime(CTuningLibraryImpl* h, ControlId_t nControlId)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
@@ -221,24 +221,24 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aoy(CTuningLibraryImpl* h, ControlId_t nControlId, double dValue, bool* bRequiresReboot)
+		internal static bool TuningLibraryTune(CTuningLibraryImpl* h, ControlId_t nControlId, double dValue, bool* bRequiresReboot)
 		{
-			if(!anx())
+			if(!IsTuningLibraryAvailable())
 			{
 				return false;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Tune((uint)nControlId, Convert.ToDecimal(dValue), *(byte*)bRequiresReboot != 0);
 		}
 
-		internal static void aoz(CTuningLibraryImpl* h, int millisecond)
+		internal static void TuningLibrarySetTuningDelay(CTuningLibraryImpl* h, int millisecond)
 		{
-			if(anx())
+			if(IsTuningLibraryAvailable())
 			{
 				IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.SetTuningDelay(millisecond);
 			}
 		}
 
-		internal static ClientTuningControl* apd(ClientTuningControl* h, ClientTuningControl* source)
+		internal static ClientTuningControl* MoveAssignClientTuningControl(ClientTuningControl* h, ClientTuningControl* source)
 		{
 			byte* target = (byte*)h;
 			byte* origin = (byte*)source;
@@ -266,15 +266,15 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool ape()
+		internal static bool IsWatchdogTimerAvailable()
 		{
 			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer ? true : false;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apf(CWatchdogTimerInfoImp* h)
+		internal static bool WatchdogTimerIsWatchdogTimerPresent(CWatchdogTimerInfoImp* h)
 		{
-			if(!ape())
+			if(!IsWatchdogTimerAvailable())
 			{
 				return false;
 			}
@@ -282,9 +282,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apg(CWatchdogTimerInfoImp* h)
+		internal static bool WatchdogTimerIsWatchdogTimerRunning(CWatchdogTimerInfoImp* h)
 		{
-			if(!ape())
+			if(!IsWatchdogTimerAvailable())
 			{
 				return false;
 			}
@@ -292,9 +292,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aph(CWatchdogTimerInfoImp* h)
+		internal static bool WatchdogTimerHasWatchdogTimerFailed(CWatchdogTimerInfoImp* h)
 		{
-			if(!ape())
+			if(!IsWatchdogTimerAvailable())
 			{
 				return false;
 			}
@@ -302,32 +302,32 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool api()
+		internal static bool IsProcessorInfoAvailable()
 		{
 			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor ? true : false;
 		}
 
-		internal static uint apk(CProcessorInfoImpl* h)
+		internal static uint ProcessorGetPhysicalCpuCoreCount(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return 0;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.GetPhysicalCpuCoreCount();
 		}
 
-		internal static uint apl(CProcessorInfoImpl* h)
+		internal static uint ProcessorGetLogicalCpuCoreCount(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return 0;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.GetLogicalCpuCoreCount();
 		}
 
-		internal static uint apm(CProcessorInfoImpl* h)
+		internal static uint ProcessorGetOverclockableTurboBins(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return 0;
 			}
@@ -335,9 +335,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apn(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsSystemUnlocked(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -345,9 +345,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apo(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsOverclockSupported(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -355,9 +355,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool app(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsTurboBoostTechnologyEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -365,9 +365,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apq(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsBiosSupported(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -375,9 +375,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apr(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsEistIsEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -385,9 +385,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aps(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsFavoredCoreSupported(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -395,9 +395,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apt(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsHwpEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -405,9 +405,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apu(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsIntegratedGraphicsPresent(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -415,9 +415,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apv(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsProcessorClrOCEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -425,9 +425,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apw(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsProcessorGfxOCEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -435,9 +435,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apx(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsProcessorIACoreOCEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -445,9 +445,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apy(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsTurboCapable(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -455,9 +455,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool apz(CProcessorInfoImpl* h)
+		internal static bool ProcessorIsTurboEnabled(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -465,9 +465,9 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aqc(CProcessorInfoImpl* h)
+		internal static bool ProcessorTVBMsrData(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
@@ -475,18 +475,18 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aqd(CProcessorInfoImpl* h)
+		internal static bool ProcessorTurboOverclockable(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return false;
 			}
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor.TurboOverclockable();
 		}
 
-		internal static uint aqg(CProcessorInfoImpl* h)
+		internal static uint ProcessorGetMicrocodeUpdateVersion(CProcessorInfoImpl* h)
 		{
-			if(!api())
+			if(!IsProcessorInfoAvailable())
 			{
 				return 0;
 			}
@@ -494,106 +494,106 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aqh()
+		internal static bool IsServiceInfoAvailable()
 		{
 			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.ServiceInfo ? true : false;
 		}
 
-		internal static uint aqm(COverclockingServiceInfo* h)
+		internal static uint ServiceInfoGetInterfaceLevel(COverclockingServiceInfo* h)
 		{
-			if(aqh())
+			if(IsServiceInfoAvailable())
 			{
 				return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.ServiceInfo.GetInterfaceLevel();
 			}
 			return uint.MaxValue;
 		}
 
-		internal static void aqs(CServiceInfoLibraryImpl* h)
+		internal static void ServiceInfoLibraryInitialize(CServiceInfoLibraryImpl* h)
 		{
 			IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Initialize();
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool aqt(CServiceInfoLibraryImpl* h)
+		internal static bool ServiceInfoLibraryInitializeCheck(CServiceInfoLibraryImpl* h)
 		{
 			return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.InitializeCheck();
 		}
 
-		internal static IWatchdogTimerInfo* aqu(CServiceInfoLibraryImpl* h)
+		internal static IWatchdogTimerInfo* ServiceInfoLibraryGetWatchdogTimerInfo(CServiceInfoLibraryImpl* h)
 		{
 			return (IWatchdogTimerInfo*)((byte*)h + 8);
 		}
 
-		internal static IProcessorInfo* aqv(CServiceInfoLibraryImpl* h)
+		internal static IProcessorInfo* ServiceInfoLibraryGetProcessorInfo(CServiceInfoLibraryImpl* h)
 		{
 			return (IProcessorInfo*)((byte*)h + 4);
 		}
 
-		internal static IOverclockingServiceInfo* aqw(CServiceInfoLibraryImpl* h)
+		internal static IOverclockingServiceInfo* ServiceInfoLibraryGetOverclockingServiceInfo(CServiceInfoLibraryImpl* h)
 		{
 			return (IOverclockingServiceInfo*)((byte*)h + 12);
 		}
 
-		internal static CCriticalSectionLock* arf(CCriticalSectionLock* h)
+		internal static CCriticalSectionLock* ConstructCriticalSectionLock(CCriticalSectionLock* h)
 		{
 			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)h);
 			return h;
 		}
 
-		internal static void arg(CCriticalSectionLock* h)
+		internal static void DestroyCriticalSectionLock(CCriticalSectionLock* h)
 		{
 			DeleteCriticalSection((_RTL_CRITICAL_SECTION*)h);
 		}
 
-		internal static void arh(CCriticalSectionLock* h)
+		internal static void CriticalSectionLockLock(CCriticalSectionLock* h)
 		{
 			EnterCriticalSection((_RTL_CRITICAL_SECTION*)h);
 		}
 
-		internal static void ari(CCriticalSectionLock* h)
+		internal static void CriticalSectionLockUnLock(CCriticalSectionLock* h)
 		{
 			LeaveCriticalSection((_RTL_CRITICAL_SECTION*)h);
 		}
 
-		internal static CCriticalSectionLock.AutoLock* arj(CCriticalSectionLock.AutoLock* h, CCriticalSectionLock* @lock)
+		internal static CCriticalSectionLock.AutoLock* ConstructAutoLock(CCriticalSectionLock.AutoLock* h, CCriticalSectionLock* @lock)
 		{
 			*(CCriticalSectionLock**)h = @lock;
 			EnterCriticalSection((_RTL_CRITICAL_SECTION*)@lock);
 			return h;
 		}
 
-		internal static void ark(CCriticalSectionLock.AutoLock* h)
+		internal static void DestroyAutoLock(CCriticalSectionLock.AutoLock* h)
 		{
 			LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)h);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool arl()
+		internal static bool IsProcessLibraryAvailable()
 		{
 			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProcessLib ? true : false;
 		}
 
-		internal static IProfileLibrary* asf(COverclockingSdkWrapper* h)
+		internal static IProfileLibrary* GetProfileLibrary(COverclockingSdkWrapper* h)
 		{
 			return *(IProfileLibrary**)((byte*)h + 16);
 		}
 
-		internal static IMonitoringLibrary* asg(COverclockingSdkWrapper* h)
+		internal static IMonitoringLibrary* GetMonitoringLibrary(COverclockingSdkWrapper* h)
 		{
 			return *(IMonitoringLibrary**)((byte*)h + 24);
 		}
 
-		internal static ITuningLibrary* ash(COverclockingSdkWrapper* h)
+		internal static ITuningLibrary* GetTuningLibrary(COverclockingSdkWrapper* h)
 		{
 			return *(ITuningLibrary**)((byte*)h + 32);
 		}
 
-		internal static IServiceInfoLibrary* asi(COverclockingSdkWrapper* h)
+		internal static IServiceInfoLibrary* GetServiceInfoLibrary(COverclockingSdkWrapper* h)
 		{
 			return *(IServiceInfoLibrary**)((byte*)h + 40);
 		}
 
-		internal static IProcessLibrary* asj(COverclockingSdkWrapper* h)
+		internal static IProcessLibrary* GetProcessLibrary(COverclockingSdkWrapper* h)
 		{
 			return *(IProcessLibrary**)((byte*)h + 48);
 		}

@@ -11,13 +11,13 @@ public unsafe class AbsentLibraryTests
     public void AbsentLibrariesGiveTheFallbacks(bool named)
     {
         COverclockingSdkWrapper* wrapper = Host.Wrapper;
-        var monitoring = (CMonitoringLibraryImpl*)Module1.asg(wrapper);
-        var tuning = (CTuningLibraryImpl*)Module1.ash(wrapper);
-        var profiles = (CProfileLibraryImpl*)Module1.asf(wrapper);
-        var serviceInfo = (CServiceInfoLibraryImpl*)Module1.asi(wrapper);
-        var processor = (CProcessorInfoImpl*)Module1.aqv(serviceInfo);
-        var watchdog = (CWatchdogTimerInfoImp*)Module1.aqu(serviceInfo);
-        var service = (COverclockingServiceInfo*)Module1.aqw(serviceInfo);
+        var monitoring = (CMonitoringLibraryImpl*)Module1.GetMonitoringLibrary(wrapper);
+        var tuning = (CTuningLibraryImpl*)Module1.GetTuningLibrary(wrapper);
+        var profiles = (CProfileLibraryImpl*)Module1.GetProfileLibrary(wrapper);
+        var serviceInfo = (CServiceInfoLibraryImpl*)Module1.GetServiceInfoLibrary(wrapper);
+        var processor = (CProcessorInfoImpl*)Module1.ServiceInfoLibraryGetProcessorInfo(serviceInfo);
+        var watchdog = (CWatchdogTimerInfoImp*)Module1.ServiceInfoLibraryGetWatchdogTimerInfo(serviceInfo);
+        var service = (COverclockingServiceInfo*)Module1.ServiceInfoLibraryGetOverclockingServiceInfo(serviceInfo);
         OverclockingLibrary sdk = Host.Sdk;
         (MonitoringLibrary, TuningLibrary, ProfileLibrary, ProcessLibrary, SystemInfoLibrary) kept = (sdk.MonitoringLib, sdk.TuningLib, sdk.ProfileLib, sdk.ProcessLib, sdk.SystemInfoLib);
         sdk.MonitoringLib = null;
@@ -60,23 +60,23 @@ public unsafe class AbsentLibraryTests
             }
             else
             {
-                Module1.anu(monitoring);
-                Module1.anv(monitoring);
+                Module1.MonitoringLibraryStart(monitoring);
+                Module1.MonitoringLibraryStop(monitoring);
                 Module1.InitializeMonitoring(monitoring);
-                Assert.False(Module1.anw(monitoring) || Module1.anp(monitoring) || Module1.ant(monitoring, (MonitorId_t)1));
-                Assert.Equal(0, Module1.anq(monitoring));
-                Module1.aoc(tuning);
-                Module1.aov(tuning);
-                Module1.aoz(tuning, 5);
-                Assert.False(Module1.aod(tuning) || Module1.aoj(tuning) || Module1.aok(tuning) || Module1.aol(tuning) || Module1.aom(tuning) || Module1.aon(tuning) || Module1.aoo(tuning));
-                Assert.False(Module1.aoq(tuning, true) || Module1.aow(tuning, (ControlId_t)1) || Module1.aox(tuning, (ControlId_t)2) || Module1.aoy(tuning, (ControlId_t)1, 45.0, &requiresReboot));
-                Assert.Equal((-1, 0.0), (Module1.aoh(tuning), Module1.aoi(tuning, (ControlId_t)1)));
-                Assert.False(Module1.apf(watchdog) || Module1.apg(watchdog) || Module1.aph(watchdog));
-                Assert.False(Module1.apn(processor) || Module1.apo(processor) || Module1.app(processor) || Module1.apq(processor) || Module1.apr(processor) || Module1.aps(processor) || Module1.apt(processor) || Module1.apu(processor));
-                Assert.False(Module1.apv(processor) || Module1.apw(processor) || Module1.apx(processor) || Module1.apy(processor) || Module1.apz(processor) || Module1.aqc(processor) || Module1.aqd(processor));
-                Assert.Equal(0u, Module1.apk(processor) | Module1.apl(processor) | Module1.apm(processor) | Module1.aqg(processor));
-                Assert.Equal(uint.MaxValue, Module1.aqm(service));
-                Assert.False(Module1.arl());
+                Assert.False(Module1.MonitoringLibraryIsRunning(monitoring) || Module1.MonitoringLibraryInitializeCheck(monitoring) || Module1.MonitoringLibraryMonitorIsReady(monitoring, (MonitorId_t)1));
+                Assert.Equal(0, Module1.MonitoringLibraryGetNumberOfAvailableMonitors(monitoring));
+                Module1.TuningLibraryInitialize(tuning);
+                Module1.TuningLibraryRestart(tuning);
+                Module1.TuningLibrarySetTuningDelay(tuning, 5);
+                Assert.False(Module1.TuningLibraryInitializeCheck(tuning) || Module1.TuningLibraryIsBclkTunable(tuning) || Module1.TuningLibraryIsProcessorCoreTunable(tuning) || Module1.TuningLibraryIsProcessorGraphicTunable(tuning) || Module1.TuningLibraryIsProcessorRingCacheTunable(tuning) || Module1.TuningLibraryIsProcessorEdramTunable(tuning) || Module1.TuningLibraryIsMemoryTunable(tuning));
+                Assert.False(Module1.TuningLibraryApplyChanges(tuning, true) || Module1.TuningLibraryIsControlTunable(tuning, (ControlId_t)1) || Module1.TuningLibraryIsControlTunableRealTime(tuning, (ControlId_t)2) || Module1.TuningLibraryTune(tuning, (ControlId_t)1, 45.0, &requiresReboot));
+                Assert.Equal((-1, 0.0), (Module1.TuningLibraryGetProcessorFamily(tuning), Module1.TuningLibraryGetTuningControlValueByID(tuning, (ControlId_t)1)));
+                Assert.False(Module1.WatchdogTimerIsWatchdogTimerPresent(watchdog) || Module1.WatchdogTimerIsWatchdogTimerRunning(watchdog) || Module1.WatchdogTimerHasWatchdogTimerFailed(watchdog));
+                Assert.False(Module1.ProcessorIsSystemUnlocked(processor) || Module1.ProcessorIsOverclockSupported(processor) || Module1.ProcessorIsTurboBoostTechnologyEnabled(processor) || Module1.ProcessorIsBiosSupported(processor) || Module1.ProcessorIsEistIsEnabled(processor) || Module1.ProcessorIsFavoredCoreSupported(processor) || Module1.ProcessorIsHwpEnabled(processor) || Module1.ProcessorIsIntegratedGraphicsPresent(processor));
+                Assert.False(Module1.ProcessorIsProcessorClrOCEnabled(processor) || Module1.ProcessorIsProcessorGfxOCEnabled(processor) || Module1.ProcessorIsProcessorIACoreOCEnabled(processor) || Module1.ProcessorIsTurboCapable(processor) || Module1.ProcessorIsTurboEnabled(processor) || Module1.ProcessorTVBMsrData(processor) || Module1.ProcessorTurboOverclockable(processor));
+                Assert.Equal(0u, Module1.ProcessorGetPhysicalCpuCoreCount(processor) | Module1.ProcessorGetLogicalCpuCoreCount(processor) | Module1.ProcessorGetOverclockableTurboBins(processor) | Module1.ProcessorGetMicrocodeUpdateVersion(processor));
+                Assert.Equal(uint.MaxValue, Module1.ServiceInfoGetInterfaceLevel(service));
+                Assert.False(Module1.IsProcessLibraryAvailable());
                 Module1.ProfileLibraryInitialize(profiles);
                 Module1.ProfileLibraryAddProfile(profiles, profile, name);
                 default(CProfileLibraryImpl).UpdateProfile(*profile);

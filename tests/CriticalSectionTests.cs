@@ -11,12 +11,12 @@ public unsafe class CriticalSectionTests
     [InlineData(true)]
     public void HeldLockKeepsASecondThreadOut(bool named)
     {
-        delegate*<CCriticalSectionLock*, CCriticalSectionLock*> construct = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_CCriticalSectionLock : &Module1.arf;
-        delegate*<CCriticalSectionLock*, void> destruct = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock__CCriticalSectionLock : &Module1.arg;
-        delegate*<CCriticalSectionLock*, void> enter = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_Lock : &Module1.arh;
-        delegate*<CCriticalSectionLock*, void> leave = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_UnLock : &Module1.ari;
-        delegate*<CCriticalSectionLock.AutoLock*, CCriticalSectionLock*, CCriticalSectionLock.AutoLock*> autoLock = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_AutoLock_AutoLock : &Module1.arj;
-        delegate*<CCriticalSectionLock.AutoLock*, void> autoUnlock = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_AutoLock__AutoLock : &Module1.ark;
+        delegate*<CCriticalSectionLock*, CCriticalSectionLock*> construct = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_CCriticalSectionLock : &Module1.ConstructCriticalSectionLock;
+        delegate*<CCriticalSectionLock*, void> destruct = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock__CCriticalSectionLock : &Module1.DestroyCriticalSectionLock;
+        delegate*<CCriticalSectionLock*, void> enter = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_Lock : &Module1.CriticalSectionLockLock;
+        delegate*<CCriticalSectionLock*, void> leave = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_UnLock : &Module1.CriticalSectionLockUnLock;
+        delegate*<CCriticalSectionLock.AutoLock*, CCriticalSectionLock*, CCriticalSectionLock.AutoLock*> autoLock = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_AutoLock_AutoLock : &Module1.ConstructAutoLock;
+        delegate*<CCriticalSectionLock.AutoLock*, void> autoUnlock = named ? &Module1.MimeFenMiscUtil_CCriticalSectionLock_AutoLock__AutoLock : &Module1.DestroyAutoLock;
         CCriticalSectionLock* section = construct((CCriticalSectionLock*)NativeMemory.AllocZeroed((nuint)sizeof(CCriticalSectionLock)));
         bool entered = false;
         Thread other = new Thread(() =>

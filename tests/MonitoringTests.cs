@@ -11,13 +11,13 @@ public unsafe class MonitoringTests
     public void MonitoringInitializesStartsAndStops(bool named)
     {
         delegate*<CMonitoringLibraryImpl*, void> initialize = named ? &SdkWrapper_main.CMonitoringLibraryImpl_CMonitoringLibraryImpl : &Module1.InitializeMonitoring;
-        delegate*<CMonitoringLibraryImpl*, bool> initializeCheck = named ? &SdkWrapper_main.CMonitoringLibraryImpl_InitializeCheck : &Module1.anp;
-        delegate*<CMonitoringLibraryImpl*, int> count = named ? &SdkWrapper_main.CMonitoringLibraryImpl_GetNumberOfAvailableMonitors : &Module1.anq;
-        delegate*<CMonitoringLibraryImpl*, MonitorId_t, bool> isReady = named ? &SdkWrapper_main.CMonitoringLibraryImpl_MonitorIsReady : &Module1.ant;
-        delegate*<CMonitoringLibraryImpl*, void> start = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Start : &Module1.anu;
-        delegate*<CMonitoringLibraryImpl*, void> stop = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop : &Module1.anv;
-        delegate*<CMonitoringLibraryImpl*, bool> isRunning = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning : &Module1.anw;
-        CMonitoringLibraryImpl* monitoring = (CMonitoringLibraryImpl*)Module1.asg(Host.Wrapper);
+        delegate*<CMonitoringLibraryImpl*, bool> initializeCheck = named ? &SdkWrapper_main.CMonitoringLibraryImpl_InitializeCheck : &Module1.MonitoringLibraryInitializeCheck;
+        delegate*<CMonitoringLibraryImpl*, int> count = named ? &SdkWrapper_main.CMonitoringLibraryImpl_GetNumberOfAvailableMonitors : &Module1.MonitoringLibraryGetNumberOfAvailableMonitors;
+        delegate*<CMonitoringLibraryImpl*, MonitorId_t, bool> isReady = named ? &SdkWrapper_main.CMonitoringLibraryImpl_MonitorIsReady : &Module1.MonitoringLibraryMonitorIsReady;
+        delegate*<CMonitoringLibraryImpl*, void> start = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Start : &Module1.MonitoringLibraryStart;
+        delegate*<CMonitoringLibraryImpl*, void> stop = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop : &Module1.MonitoringLibraryStop;
+        delegate*<CMonitoringLibraryImpl*, bool> isRunning = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning : &Module1.MonitoringLibraryIsRunning;
+        CMonitoringLibraryImpl* monitoring = (CMonitoringLibraryImpl*)Module1.GetMonitoringLibrary(Host.Wrapper);
         Host.Sdk.MonitoringLib = new MonitoringLibrary();
 
         Assert.False(initializeCheck(monitoring));

@@ -26,7 +26,7 @@ public unsafe class ProfileTests
 
     private static CProfileLibraryImpl* FreshProfiles(out ProfileLibrary sdk)
     {
-        CProfileLibraryImpl* profiles = (CProfileLibraryImpl*)Module1.asf(Host.Wrapper);
+        CProfileLibraryImpl* profiles = (CProfileLibraryImpl*)Module1.GetProfileLibrary(Host.Wrapper);
         Host.Sdk.TuningLib = new TuningLibrary();
         sdk = Host.Sdk.ProfileLib = new ProfileLibrary(Host.Sdk);
         return profiles;

@@ -22,19 +22,19 @@ public unsafe class ServiceInfoTests
     [InlineData(true)]
     public void ServiceInformationReadsTheProcessorWatchdogAndService(bool named)
     {
-        delegate*<CServiceInfoLibraryImpl*, void> initialize = named ? &Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_Initialize : &Module1.aqs;
-        delegate*<CServiceInfoLibraryImpl*, bool> initializeCheck = named ? &Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_InitializeCheck : &Module1.aqt;
+        delegate*<CServiceInfoLibraryImpl*, void> initialize = named ? &Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_Initialize : &Module1.ServiceInfoLibraryInitialize;
+        delegate*<CServiceInfoLibraryImpl*, bool> initializeCheck = named ? &Module1.ServiceInfoLibrary_CServiceInfoLibraryImpl_InitializeCheck : &Module1.ServiceInfoLibraryInitializeCheck;
         delegate*<CProcessorInfoImpl*, uint>[] counts = named
             ? new delegate*<CProcessorInfoImpl*, uint>[] { &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetPhysicalCpuCoreCount, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetLogicalCpuCoreCount, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetOverclockableTurboBins, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetMicrocodeUpdateVersion }
-            : new delegate*<CProcessorInfoImpl*, uint>[] { &Module1.apk, &Module1.apl, &Module1.apm, &Module1.aqg };
+            : new delegate*<CProcessorInfoImpl*, uint>[] { &Module1.ProcessorGetPhysicalCpuCoreCount, &Module1.ProcessorGetLogicalCpuCoreCount, &Module1.ProcessorGetOverclockableTurboBins, &Module1.ProcessorGetMicrocodeUpdateVersion };
         delegate*<CProcessorInfoImpl*, bool>[] flags = named
             ? new delegate*<CProcessorInfoImpl*, bool>[] { &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsSystemUnlocked, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsOverclockSupported, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsTurboBoostTechnologyEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsBiosSupported, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsEistIsEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsFavoredCoreSupported, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsHwpEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsIntegratedGraphicsPresent, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsProcessorClrOCEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsProcessorGfxOCEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsProcessorIACoreOCEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsTurboCapable, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_IsTurboEnabled, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_TVBMsrData, &Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_TurboOverclockable }
-            : new delegate*<CProcessorInfoImpl*, bool>[] { &Module1.apn, &Module1.apo, &Module1.app, &Module1.apq, &Module1.apr, &Module1.aps, &Module1.apt, &Module1.apu, &Module1.apv, &Module1.apw, &Module1.apx, &Module1.apy, &Module1.apz, &Module1.aqc, &Module1.aqd };
+            : new delegate*<CProcessorInfoImpl*, bool>[] { &Module1.ProcessorIsSystemUnlocked, &Module1.ProcessorIsOverclockSupported, &Module1.ProcessorIsTurboBoostTechnologyEnabled, &Module1.ProcessorIsBiosSupported, &Module1.ProcessorIsEistIsEnabled, &Module1.ProcessorIsFavoredCoreSupported, &Module1.ProcessorIsHwpEnabled, &Module1.ProcessorIsIntegratedGraphicsPresent, &Module1.ProcessorIsProcessorClrOCEnabled, &Module1.ProcessorIsProcessorGfxOCEnabled, &Module1.ProcessorIsProcessorIACoreOCEnabled, &Module1.ProcessorIsTurboCapable, &Module1.ProcessorIsTurboEnabled, &Module1.ProcessorTVBMsrData, &Module1.ProcessorTurboOverclockable };
         delegate*<CWatchdogTimerInfoImp*, bool>[] watchdogFlags = named
             ? new delegate*<CWatchdogTimerInfoImp*, bool>[] { &Module1.ServiceInfoLibrary_SystemInfoLibrary_WatchdogTimer_CWatchdogTimerInfoImp_IsWatchdogTimerPresent, &Module1.ServiceInfoLibrary_SystemInfoLibrary_WatchdogTimer_CWatchdogTimerInfoImp_IsWatchdogTimerRunning, &Module1.ServiceInfoLibrary_SystemInfoLibrary_WatchdogTimer_CWatchdogTimerInfoImp_HasWatchdogTimerFailed }
-            : new delegate*<CWatchdogTimerInfoImp*, bool>[] { &Module1.apf, &Module1.apg, &Module1.aph };
-        delegate*<COverclockingServiceInfo*, uint> interfaceLevel = named ? &Module1.ServiceInfoLibrary_SystemInfoLibrary_ServiceInfo_COverclockingServiceInfo_GetInterfaceLevel : &Module1.aqm;
-        CServiceInfoLibraryImpl* serviceInfo = (CServiceInfoLibraryImpl*)Module1.asi(Host.Wrapper);
+            : new delegate*<CWatchdogTimerInfoImp*, bool>[] { &Module1.WatchdogTimerIsWatchdogTimerPresent, &Module1.WatchdogTimerIsWatchdogTimerRunning, &Module1.WatchdogTimerHasWatchdogTimerFailed };
+        delegate*<COverclockingServiceInfo*, uint> interfaceLevel = named ? &Module1.ServiceInfoLibrary_SystemInfoLibrary_ServiceInfo_COverclockingServiceInfo_GetInterfaceLevel : &Module1.ServiceInfoGetInterfaceLevel;
+        CServiceInfoLibraryImpl* serviceInfo = (CServiceInfoLibraryImpl*)Module1.GetServiceInfoLibrary(Host.Wrapper);
         SystemInfoLibrary sdk = Host.Sdk.SystemInfoLib = new SystemInfoLibrary();
         sdk.Processor = new ProcessorInfo { PhysicalCores = 6, LogicalCores = 12, OverclockableTurboBins = 4, MicrocodeUpdateVersion = 0xF0 };
         SetAll(sdk.Processor, true);
@@ -44,7 +44,7 @@ public unsafe class ServiceInfoTests
         Assert.False(initializeCheck(serviceInfo));
         initialize(serviceInfo);
         Assert.True(initializeCheck(serviceInfo));
-        CProcessorInfoImpl* processor = (CProcessorInfoImpl*)Module1.aqv(serviceInfo);
+        CProcessorInfoImpl* processor = (CProcessorInfoImpl*)Module1.ServiceInfoLibraryGetProcessorInfo(serviceInfo);
         Assert.Equal(new uint[] { 6, 12, 4, 0xF0 }, new[] { counts[0](processor), counts[1](processor), counts[2](processor), counts[3](processor) });
         foreach (var flag in flags)
         {
@@ -52,8 +52,8 @@ public unsafe class ServiceInfoTests
         }
         foreach (var flag in watchdogFlags)
         {
-            Assert.True(flag((CWatchdogTimerInfoImp*)Module1.aqu(serviceInfo)));
+            Assert.True(flag((CWatchdogTimerInfoImp*)Module1.ServiceInfoLibraryGetWatchdogTimerInfo(serviceInfo)));
         }
-        Assert.Equal(3u, interfaceLevel((COverclockingServiceInfo*)Module1.aqw(serviceInfo)));
+        Assert.Equal(3u, interfaceLevel((COverclockingServiceInfo*)Module1.ServiceInfoLibraryGetOverclockingServiceInfo(serviceInfo)));
     }
 }

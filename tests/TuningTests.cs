@@ -38,23 +38,23 @@ public unsafe class TuningTests
             SetTuningDelay = &Module1.TuningLibrary_CTuningLibraryImpl_SetTuningDelay,
         } : new Tuning
         {
-            Initialize = &Module1.aoc,
-            InitializeCheck = &Module1.aod,
-            ProcessorFamily = &Module1.aoh,
-            Areas = new delegate*<CTuningLibraryImpl*, bool>[] { &Module1.aoj, &Module1.aok, &Module1.aol, &Module1.aom, &Module1.aon, &Module1.aoo },
-            Value = &Module1.aoi,
-            IsTunable = &Module1.aow,
-            IsRealTime = &Module1.aox,
-            Tune = &Module1.aoy,
-            ApplyChanges = &Module1.aoq,
-            Restart = &Module1.aov,
-            SetTuningDelay = &Module1.aoz,
+            Initialize = &Module1.TuningLibraryInitialize,
+            InitializeCheck = &Module1.TuningLibraryInitializeCheck,
+            ProcessorFamily = &Module1.TuningLibraryGetProcessorFamily,
+            Areas = new delegate*<CTuningLibraryImpl*, bool>[] { &Module1.TuningLibraryIsBclkTunable, &Module1.TuningLibraryIsProcessorCoreTunable, &Module1.TuningLibraryIsProcessorGraphicTunable, &Module1.TuningLibraryIsProcessorRingCacheTunable, &Module1.TuningLibraryIsProcessorEdramTunable, &Module1.TuningLibraryIsMemoryTunable },
+            Value = &Module1.TuningLibraryGetTuningControlValueByID,
+            IsTunable = &Module1.TuningLibraryIsControlTunable,
+            IsRealTime = &Module1.TuningLibraryIsControlTunableRealTime,
+            Tune = &Module1.TuningLibraryTune,
+            ApplyChanges = &Module1.TuningLibraryApplyChanges,
+            Restart = &Module1.TuningLibraryRestart,
+            SetTuningDelay = &Module1.TuningLibrarySetTuningDelay,
         };
     }
 
     private static CTuningLibraryImpl* FreshTuning(out TuningLibrary sdk)
     {
-        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.ash(Host.Wrapper);
+        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.GetTuningLibrary(Host.Wrapper);
         sdk = Host.Sdk.TuningLib = new TuningLibrary();
         return tuning;
     }
@@ -93,13 +93,13 @@ public unsafe class TuningTests
     [Fact]
     public void ListenersAreStoredInTheLibrary()
     {
-        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.ash(Host.Wrapper);
+        CTuningLibraryImpl* tuning = (CTuningLibraryImpl*)Module1.GetTuningLibrary(Host.Wrapper);
         ITuningLibrary.OnApplyChangesListener applyListener;
         ITuningLibrary.OnProposeChangesListener proposeListener;
 
-        Module1.aop(tuning, &applyListener);
+        Module1.TuningLibrarySetApplyChangesListener(tuning, &applyListener);
         Assert.True(*(void**)((byte*)tuning + 4) == &applyListener);
-        Module1.aor(tuning, &proposeListener);
+        Module1.TuningLibrarySetProposeChangesListener(tuning, &proposeListener);
         Assert.True(*(void**)((byte*)tuning + 8) == &proposeListener);
     }
 

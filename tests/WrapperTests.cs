@@ -7,11 +7,11 @@ public unsafe class WrapperTests
     public void GetInterfaceHandsOutTheFiveLibrariesOnce()
     {
         var wrapper = Host.Wrapper;
-        long[] libraries = { (long)Module1.asf(wrapper), (long)Module1.asg(wrapper), (long)Module1.ash(wrapper), (long)Module1.asi(wrapper), (long)Module1.asj(wrapper) };
+        long[] libraries = { (long)Module1.GetProfileLibrary(wrapper), (long)Module1.GetMonitoringLibrary(wrapper), (long)Module1.GetTuningLibrary(wrapper), (long)Module1.GetServiceInfoLibrary(wrapper), (long)Module1.GetProcessLibrary(wrapper) };
 
         Assert.DoesNotContain(0L, libraries);
         Assert.Equal(5, libraries.Distinct().Count());
         Assert.True(wrapper == Host.Wrapper);
-        Assert.Equal((long)Module1.ash(wrapper), (long)Module1.ash(Host.Wrapper));
+        Assert.Equal((long)Module1.GetTuningLibrary(wrapper), (long)Module1.GetTuningLibrary(Host.Wrapper));
     }
 }
