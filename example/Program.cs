@@ -128,7 +128,7 @@ internal static unsafe class Program
         Module1.ProfileLibraryAddProfile(profiles, profile, hashTag);
         Show("Profile AddProfile(Quiet {1: 42, 2: -0.05}, quiet-v1)", string.Join(", ", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Profiles["Quiet"].Values));
         XtuTuningProfile* louder = NewProfile("Quiet", (1u, 44.0), (2u, -0.05));
-        Module1.dob(profiles, louder);
+        Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, louder);
         Show("Profile UpdateProfile(Quiet {1: 44, 2: -0.05})", string.Join(", ", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Profiles["Quiet"].Values));
         default(CProfileLibraryImpl).UpdateProfile(*NewProfile("Quiet", (1u, 43.0)), "quiet-v2");
         Show("Profile UpdateProfile(Quiet {1: 43}, quiet-v2) (by value)", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.HashTags["Quiet"]);

@@ -914,27 +914,27 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe void dob(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile)
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_UpdateProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile)
     {
-        bool flag = !ejp();
+        bool flag = !ProfileLibrary_InitCheck();
         if (!flag)
         {
             NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile));
         }
     }
 
-    internal static unsafe void doc(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, std.de* profileName)
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_RemoveProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, std.de* profileName)
     {
-        bool flag = !ejp();
+        bool flag = !ProfileLibrary_InitCheck();
         if (!flag)
         {
             NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.RemoveProfile(ejv(profileName));
         }
     }
 
-    internal static unsafe void dob(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile, std.de* hashTag)
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_UpdateProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile, std.de* hashTag)
     {
-        if (ejp())
+        if (ProfileLibrary_InitCheck())
         {
             NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile), ejv(hashTag));
         }

@@ -242,10 +242,10 @@ internal partial class Module1
         ejj(h);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ejo(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h)
+    internal unsafe static bool ProfileLibrary_CProfileLibraryImpl_InitializeCheck(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h)
     {
         bool n;
-        if (ejp())
+        if (ProfileLibrary_InitCheck())
         {
             n = NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.InitializeCheck();
         }
@@ -256,7 +256,7 @@ internal partial class Module1
         return n;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ejp()
+    internal static bool ProfileLibrary_InitCheck()
     {
         int h;
         if (null != (object)NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != (object)NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib)
@@ -270,9 +270,9 @@ internal partial class Module1
         bool n = h != 0;
         return n;
     }
-    internal unsafe static void ejq(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h)
+    internal unsafe static void ProfileLibrary_CProfileLibraryImpl_Initialize(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h)
     {
-        if (ejp())
+        if (ProfileLibrary_InitCheck())
         {
             NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Initialize();
         }

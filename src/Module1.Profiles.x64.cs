@@ -5,24 +5,24 @@ using NS_OverclockingSdkWrapper;
 using std;
 
 internal partial class Module1 {
-    internal static unsafe void dpd(CProfileLibraryImpl* h, XtuTuningProfile* profile, std.de* hashTag) {
-        if (ejp()) {
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_AddProfile(CProfileLibraryImpl* h, XtuTuningProfile* profile, std.de* hashTag) {
+        if (ProfileLibrary_InitCheck()) {
             IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), ejv(hashTag));
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpe(CProfileLibraryImpl* h, std.de* profileName) {
+    internal static unsafe bool ProfileLibrary_CProfileLibraryImpl_ProposeProfile(CProfileLibraryImpl* h, std.de* profileName) {
         bool n;
-        if (!ejp()) {
+        if (!ProfileLibrary_InitCheck()) {
             n = false;
         } else {
             n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(ejv(profileName));
         }
         return n;
     }
-    internal static unsafe ExportState dpf(CProfileLibraryImpl* h, std.de* profileName, std.de* filepath) {
+    internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile(CProfileLibraryImpl* h, std.de* profileName, std.de* filepath) {
         ExportState n;
-        if (!ejp()) {
+        if (!ProfileLibrary_InitCheck()) {
             n = (ExportState) 0;
         } else {
             n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(ejv(profileName),
@@ -30,9 +30,9 @@ internal partial class Module1 {
         }
         return n;
     }
-    internal static unsafe ExportState dpg(CProfileLibraryImpl* h, std.de* profileId, std.de* filepath) {
+    internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ImportProfile(CProfileLibraryImpl* h, std.de* profileId, std.de* filepath) {
         ExportState n;
-        if (!ejp()) {
+        if (!ProfileLibrary_InitCheck()) {
             n = (ExportState) 0;
         } else {
             string p = ejv(filepath);

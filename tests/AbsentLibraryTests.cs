@@ -50,13 +50,13 @@ public unsafe class AbsentLibraryTests
                 Assert.Equal(0u, Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetPhysicalCpuCoreCount(processor) | Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetLogicalCpuCoreCount(processor) | Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetOverclockableTurboBins(processor) | Module1.ServiceInfoLibrary_SystemInfoLibrary_Processor_CProcessorInfoImpl_GetMicrocodeUpdateVersion(processor));
                 Assert.Equal(uint.MaxValue, Module1.ServiceInfoLibrary_SystemInfoLibrary_ServiceInfo_COverclockingServiceInfo_GetInterfaceLevel(service));
                 Assert.False(Module1.ProcessLibrary_InitCheck());
-                Module1.ejq(profiles);
-                Module1.dpd(profiles, profile, name);
-                Module1.dob(profiles, profile);
-                Module1.dob(profiles, profile, name);
-                Module1.doc(profiles, name);
-                Assert.False(Module1.ejo(profiles) || Module1.dpe(profiles, name));
-                Assert.Equal((ExportState.Failed, ExportState.Failed), (Module1.dpf(profiles, name, name), Module1.dpg(profiles, name, name)));
+                Module1.ProfileLibrary_CProfileLibraryImpl_Initialize(profiles);
+                Module1.ProfileLibrary_CProfileLibraryImpl_AddProfile(profiles, profile, name);
+                Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, profile);
+                Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, profile, name);
+                Module1.ProfileLibrary_CProfileLibraryImpl_RemoveProfile(profiles, name);
+                Assert.False(Module1.ProfileLibrary_CProfileLibraryImpl_InitializeCheck(profiles) || Module1.ProfileLibrary_CProfileLibraryImpl_ProposeProfile(profiles, name));
+                Assert.Equal((ExportState.Failed, ExportState.Failed), (Module1.ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile(profiles, name, name), Module1.ProfileLibrary_CProfileLibraryImpl_ImportProfile(profiles, name, name)));
             }
             else
             {

@@ -20,7 +20,7 @@ public unsafe class ProfileTests
     private static Profiles Copy(bool named)
     {
         return named
-            ? new Profiles { Initialize = &Module1.ejq, InitializeCheck = &Module1.ejo, Add = &Module1.dpd, Propose = &Module1.dpe, Export = &Module1.dpf, Import = &Module1.dpg }
+            ? new Profiles { Initialize = &Module1.ProfileLibrary_CProfileLibraryImpl_Initialize, InitializeCheck = &Module1.ProfileLibrary_CProfileLibraryImpl_InitializeCheck, Add = &Module1.ProfileLibrary_CProfileLibraryImpl_AddProfile, Propose = &Module1.ProfileLibrary_CProfileLibraryImpl_ProposeProfile, Export = &Module1.ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile, Import = &Module1.ProfileLibrary_CProfileLibraryImpl_ImportProfile }
             : new Profiles { Initialize = &Module1.ProfileLibraryInitialize, InitializeCheck = &Module1.ProfileLibraryInitializeCheck, Add = &Module1.ProfileLibraryAddProfile, Propose = &Module1.ProfileLibraryProposeProfile, Export = &Module1.ProfileLibraryExportDefaultProfile, Import = &Module1.ProfileLibraryImportProfile };
     }
 
@@ -51,7 +51,7 @@ public unsafe class ProfileTests
         Assert.Equal("quiet-v1", sdk.HashTags["Quiet"]);
         if (named)
         {
-            Module1.dob(profiles, louder);
+            Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, louder);
         }
         else
         {
@@ -60,7 +60,7 @@ public unsafe class ProfileTests
         Assert.Equal(new Dictionary<uint, decimal> { [1] = 44m }, sdk.Profiles["Quiet"].Values);
         if (named)
         {
-            Module1.dob(profiles, quiet, Host.NewString("quiet-v2"));
+            Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, quiet, Host.NewString("quiet-v2"));
         }
         else
         {
@@ -72,7 +72,7 @@ public unsafe class ProfileTests
         Assert.Equal(ExportState.Succeeded, copy.Export(profiles, &quiet->Name, file));
         if (named)
         {
-            Module1.doc(profiles, &quiet->Name);
+            Module1.ProfileLibrary_CProfileLibraryImpl_RemoveProfile(profiles, &quiet->Name);
         }
         else
         {
