@@ -190,7 +190,7 @@ internal static unsafe class Program
         Show("ToDecimalValue(2.5)", Module1.ToDecimalValue(2.5));
         Show("HRESULT_FROM_WIN32(5)", $"0x{Module1.HRESULT_FROM_WIN32(5u):X8}");
         uint product = 0;
-        Show("erk(&product, 65536, 65536)", $"0x{Module1.erk(&product, 65536u, 65536u):X8}");
-        Show("erk(&product, 300, 7)", $"{Module1.erk(&product, 300u, 7u)}, product {product}");
+        Show("AtlMultiply(&product, 65536, 65536)", $"0x{Module1.AtlMultiply(&product, 65536u, 65536u):X8}");
+        Show("AtlMultiply(&product, 300, 7)", $"{Module1.AtlMultiply(&product, 300u, 7u)}, product {product}");
     }
 }

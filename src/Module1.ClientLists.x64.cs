@@ -928,7 +928,7 @@ internal static partial class Module1
         bool flag = !ProfileLibrary_InitCheck();
         if (!flag)
         {
-            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.RemoveProfile(ejv(profileName));
+            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.RemoveProfile(convert_from_cpp_str(profileName));
         }
     }
 
@@ -936,7 +936,7 @@ internal static partial class Module1
     {
         if (ProfileLibrary_InitCheck())
         {
-            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile), ejv(hashTag));
+            NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile), convert_from_cpp_str(hashTag));
         }
     }
 
@@ -1044,7 +1044,7 @@ internal static partial class Module1
         return (NS_OverclockingSdkWrapper.TuningControlItem*)(*(long*)h + 16L);
     }
 
-    internal static DateTime dpb(long in_dt)
+    internal static DateTime convert_from_time_t(long in_dt)
     {
         return DateTimeOffset.FromUnixTimeSeconds(in_dt).UtcDateTime;
     }

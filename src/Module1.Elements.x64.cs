@@ -10,7 +10,7 @@ internal partial class Module1
     private static unsafe COverclockingSdkWrapper* sdkWrapper;
 
     // The process-wide COverclockingSdkWrapper, built on first call: its five libraries at 16..48.
-    internal static unsafe COverclockingSdkWrapper* dej()
+    internal static unsafe COverclockingSdkWrapper* GetSdkWrapper()
     {
         lock (sdkWrapperLock)
         {

@@ -318,14 +318,14 @@ internal partial class Module1
         n = h;
         return n;
     }
-    internal unsafe static string ejv(std.de* in_str)
+    internal unsafe static string convert_from_cpp_str(std.de* in_str)
     {
         string h = null;
         h = new System.String(GetStringPointer(in_str));
         string n = h;
         return n;
     }
-    internal static System.ValueType ekb(double in_d)
+    internal static System.ValueType convert_from_double(double in_d)
     {
         System.ValueType h = (System.ValueType)(System.Convert.ToDecimal(in_d));
         return h;
@@ -820,7 +820,7 @@ internal partial class Module1
     {
         eos(h);
     }
-    internal static double eoz(System.ValueType in_d)
+    internal static double convert_from_ValueType(System.ValueType in_d)
     {
         double h;
         if (in_d != null)
@@ -1121,7 +1121,7 @@ internal partial class Module1
     }
     internal unsafe static NS_OverclockingSdkWrapper.IOverclockingSdkWrapper* GetInterface()
     {
-        NS_OverclockingSdkWrapper.IOverclockingSdkWrapper* h = (NS_OverclockingSdkWrapper.IOverclockingSdkWrapper*)dej();
+        NS_OverclockingSdkWrapper.IOverclockingSdkWrapper* h = (NS_OverclockingSdkWrapper.IOverclockingSdkWrapper*)GetSdkWrapper();
         return h;
     }
     internal static int HRESULT_FROM_WIN32(uint x)
@@ -1138,7 +1138,7 @@ internal partial class Module1
         int h = (int)n;
         return h;
     }
-    internal unsafe static int erk(uint* piResult, uint iLeft, uint iRight)
+    internal unsafe static int AtlMultiply(uint* piResult, uint iLeft, uint iRight)
     {
         int h;
         ulong hMult = (ulong)iLeft * iRight;
@@ -1153,7 +1153,7 @@ internal partial class Module1
         }
         return h;
     }
-    internal unsafe static void esi(uint dwExceptionCode, uint dwExceptionFlags)
+    internal unsafe static void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
     {
         RaiseException(dwExceptionCode, dwExceptionFlags, 0u, null);
     }

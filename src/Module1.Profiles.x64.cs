@@ -7,7 +7,7 @@ using std;
 internal partial class Module1 {
     internal static unsafe void ProfileLibrary_CProfileLibraryImpl_AddProfile(CProfileLibraryImpl* h, XtuTuningProfile* profile, std.de* hashTag) {
         if (ProfileLibrary_InitCheck()) {
-            IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), ejv(hashTag));
+            IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), convert_from_cpp_str(hashTag));
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -16,7 +16,7 @@ internal partial class Module1 {
         if (!ProfileLibrary_InitCheck()) {
             n = false;
         } else {
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(ejv(profileName));
+            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(convert_from_cpp_str(profileName));
         }
         return n;
     }
@@ -25,8 +25,8 @@ internal partial class Module1 {
         if (!ProfileLibrary_InitCheck()) {
             n = (ExportState) 0;
         } else {
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(ejv(profileName),
-                ejv(filepath));
+            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(convert_from_cpp_str(profileName),
+                convert_from_cpp_str(filepath));
         }
         return n;
     }
@@ -35,8 +35,8 @@ internal partial class Module1 {
         if (!ProfileLibrary_InitCheck()) {
             n = (ExportState) 0;
         } else {
-            string p = ejv(filepath);
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(ejv(profileId), ref p);
+            string p = convert_from_cpp_str(filepath);
+            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(convert_from_cpp_str(profileId), ref p);
         }
         return n;
     }

@@ -30,7 +30,7 @@ public unsafe class ChangeListTests
 
         Assert.Equal((2uL, 7), (*(ulong*)((byte*)copy + 8), *(int*)((byte*)copy + 16)));
         byte* copiedFirst = **(byte***)copy;
-        Assert.Equal(note, Module1.ejv((std.de*)(copiedFirst + 16 + 112)));
+        Assert.Equal(note, Module1.convert_from_cpp_str((std.de*)(copiedFirst + 16 + 112)));
         XtuTuningProfile view = new XtuTuningProfile { Name = profile->Name, Changes = *copy };
         Assert.Equal(new Dictionary<uint, decimal> { [1] = 42m, [2] = -0.05m }, Module1.ToManagedProfile(view).Values);
     }

@@ -12,7 +12,7 @@ public unsafe class ConversionTests
 
         Assert.Equal(text.Length >= 8, Module1.IsLargeString((std.dh*)value));
         Assert.Equal(text, Module1.ToManagedString(value));
-        Assert.Equal(text, Module1.ejv(value));
+        Assert.Equal(text, Module1.convert_from_cpp_str(value));
         Assert.Equal(text, SdkWrapper_main.convert_from_cpp_str(value));
     }
 
@@ -23,8 +23,8 @@ public unsafe class ConversionTests
     [InlineData(2)]
     public void ValuesConvertBetweenDoubleAndDecimal(int copy)
     {
-        delegate*<ValueType, double> toDouble = copy == 0 ? &Module1.ToDouble : copy == 1 ? &Module1.eoz : &SdkWrapper_main.convert_from_GlobalCPUPowerLimitMax;
-        delegate*<double, ValueType> toDecimal = copy == 0 ? &Module1.ToDecimalValue : copy == 1 ? &Module1.ekb : null;
+        delegate*<ValueType, double> toDouble = copy == 0 ? &Module1.ToDouble : copy == 1 ? &Module1.convert_from_ValueType : &SdkWrapper_main.convert_from_GlobalCPUPowerLimitMax;
+        delegate*<double, ValueType> toDecimal = copy == 0 ? &Module1.ToDecimalValue : copy == 1 ? &Module1.convert_from_double : null;
 
         Assert.Equal(-1.25, toDouble(-1.25m));
         Assert.Equal(0.0, toDouble(null));
@@ -38,7 +38,7 @@ public unsafe class ConversionTests
         long seconds = new DateTimeOffset(date).ToUnixTimeSeconds();
 
         Assert.Equal((date, DateTimeKind.Utc), (Module1.ConvertToDateTime(seconds), Module1.ConvertToDateTime(seconds).Kind));
-        Assert.Equal(date, Module1.dpb(seconds));
+        Assert.Equal(date, Module1.convert_from_time_t(seconds));
     }
 
     [Fact]
@@ -49,9 +49,9 @@ public unsafe class ConversionTests
         Assert.Equal(0, Module1.HRESULT_FROM_WIN32(0u));
         Assert.Equal(unchecked((int)0x80070005), Module1.HRESULT_FROM_WIN32(5u));
         Assert.Equal(unchecked((int)0x80004005), Module1.HRESULT_FROM_WIN32(0x80004005u));
-        Assert.Equal(unchecked((int)0x80070216), Module1.erk(&product, 65536u, 65536u));
+        Assert.Equal(unchecked((int)0x80070216), Module1.AtlMultiply(&product, 65536u, 65536u));
         Assert.Equal(7u, product);
-        Assert.Equal(0, Module1.erk(&product, 300u, 7u));
+        Assert.Equal(0, Module1.AtlMultiply(&product, 300u, 7u));
         Assert.Equal(2100u, product);
     }
 }
