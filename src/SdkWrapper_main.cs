@@ -30,14 +30,14 @@ internal unsafe partial class SdkWrapper_main {
 
         }
     }
-    internal static void delete_tmp_IBenchmarkLibrary_Initialize(CBenchmarkLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool independentLogging) {
+    internal static void CBenchmarkLibraryImpl_Initialize(CBenchmarkLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool independentLogging) {
         if (IsBenchmarkSdkInstalled()) {
 
             IntelBenchmarkInterfaceHelper.GetSdkInterface().Initialize(independentLogging);
 
         }
     }
-    internal static void delete_tmp_IBenchmarkLibrary_StartBenchmarkRun(CBenchmarkLibraryImpl* h, BenchmarkId benchmarkToRun) {
+    internal static void CBenchmarkLibraryImpl_StartBenchmarkRun(CBenchmarkLibraryImpl* h, BenchmarkId benchmarkToRun) {
         if (IsBenchmarkSdkInstalled()) {
 
             IntelBenchmarkInterfaceHelper.GetSdkInterface().StartBenchmarkRun(benchmarkToRun);
@@ -51,7 +51,7 @@ internal unsafe partial class SdkWrapper_main {
 
         }
     }
-    internal static void delete_tmp_IBenchmarkLibrary_StopBenchmarkRun(CBenchmarkLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool canceledByUser) {
+    internal static void CBenchmarkLibraryImpl_StopBenchmarkRun(CBenchmarkLibraryImpl* h, [MarshalAs(UnmanagedType.U1)] bool canceledByUser) {
         if (IsBenchmarkSdkInstalled()) {
 
             IntelBenchmarkInterfaceHelper.GetSdkInterface().StopBenchmarkRun(canceledByUser);
@@ -59,7 +59,7 @@ internal unsafe partial class SdkWrapper_main {
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool delete_tmp_IBenchmarkLibrary_IsBenchmarkRunning(CBenchmarkLibraryImpl* h) {
+    internal static bool CBenchmarkLibraryImpl_IsBenchmarkRunning(CBenchmarkLibraryImpl* h) {
         bool result = false;
 
         if (IsBenchmarkSdkInstalled()) {
@@ -81,12 +81,12 @@ internal unsafe partial class SdkWrapper_main {
 
         return result;
     }
-    internal static void delete_IntelBenchmarkSDKWrapper(IntelBenchmarkSDKWrapper* _Block) {
-        if (*(long*)_Block != 0L) {
+    internal static void IntelBenchmarkSDKWrapper_ReleaseBenchmarkLibrary(IntelBenchmarkSDKWrapper* h) {
+        if (*(long*)h != 0L) {
 
-            delete((void*)*(long*)_Block, 8ul);
+            delete((void*)*(long*)h, 8ul);
 
-            *(long*)_Block = 0L;
+            *(long*)h = 0L;
         }
     }
     internal static IBenchmarkLibrary* IntelBenchmarkSDKWrapper_GetIBenchmarkLibrary(IntelBenchmarkSDKWrapper* h) {

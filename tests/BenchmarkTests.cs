@@ -21,14 +21,14 @@ public unsafe class BenchmarkTests
     public void RunIsStoppedByTheUserThenCompletes(bool named)
     {
         delegate*<CBenchmarkLibraryImpl*, void> initialize = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_CBenchmarkLibraryImpl : &Module1.InitializeBenchmark;
-        delegate*<CBenchmarkLibraryImpl*, bool, void> initializeLogging = named ? &SdkWrapper_main.delete_tmp_IBenchmarkLibrary_Initialize : &Module1.InitializeBenchmark;
-        delegate*<CBenchmarkLibraryImpl*, BenchmarkId, void> startBenchmark = named ? &SdkWrapper_main.delete_tmp_IBenchmarkLibrary_StartBenchmarkRun : &Module1.StartBenchmarkRun;
+        delegate*<CBenchmarkLibraryImpl*, bool, void> initializeLogging = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_Initialize : &Module1.InitializeBenchmark;
+        delegate*<CBenchmarkLibraryImpl*, BenchmarkId, void> startBenchmark = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
         delegate*<CBenchmarkLibraryImpl*, void> start = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
-        delegate*<CBenchmarkLibraryImpl*, bool, void> stop = named ? &SdkWrapper_main.delete_tmp_IBenchmarkLibrary_StopBenchmarkRun : &Module1.StopBenchmarkRun;
-        delegate*<CBenchmarkLibraryImpl*, bool> isRunning = named ? &SdkWrapper_main.delete_tmp_IBenchmarkLibrary_IsBenchmarkRunning : &Module1.IsBenchmarkRunning;
+        delegate*<CBenchmarkLibraryImpl*, bool, void> stop = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StopBenchmarkRun : &Module1.StopBenchmarkRun;
+        delegate*<CBenchmarkLibraryImpl*, bool> isRunning = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_IsBenchmarkRunning : &Module1.IsBenchmarkRunning;
         delegate*<CBenchmarkLibraryImpl*, std.de*, HwbotProfileUploadStatus> compareOnline = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_CompareOnline : &Module1.CompareOnline;
         delegate*<IntelBenchmarkSDKWrapper*, IBenchmarkLibrary*> getLibrary = named ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_GetIBenchmarkLibrary : &Module1.GetBenchmarkLibrary;
-        delegate*<IntelBenchmarkSDKWrapper*, void> release = named ? &SdkWrapper_main.delete_IntelBenchmarkSDKWrapper : &Module1.ReleaseBenchmarkLibrary;
+        delegate*<IntelBenchmarkSDKWrapper*, void> release = named ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_ReleaseBenchmarkLibrary : &Module1.ReleaseBenchmarkLibrary;
         BenchmarkLibrary sdk = IntelBenchmarkInterfaceHelper.GetSdkInterface();
         int completed = 0;
         double done = 0;
