@@ -15,7 +15,7 @@ internal static unsafe class Program
     }
 
     // A wstring as the host makes one: constructed, then assigned.
-    private static std.de* ConstructString(std.de* value, string text)
+    private static std.wstring* ConstructString(std.wstring* value, string text)
     {
         Module1.epi((std.dj*)value);
         Module1.eqo(value);
@@ -38,7 +38,7 @@ internal static unsafe class Program
             *(double*)(item + 8) = value;
             for (int offset = 16; offset < sizeof(TuningItem); offset += 32)
             {
-                ConstructString((std.de*)(item + offset), "");
+                ConstructString((std.wstring*)(item + offset), "");
             }
             std.ig* allocator = Module1.dth((std.ii*)&profile->Changes);
             byte* node = (byte*)Module1.dtv(allocator, 1uL);
@@ -124,7 +124,7 @@ internal static unsafe class Program
         Module1.ProfileLibraryInitialize(profiles);
         Show("Profile Initialize(); InitializeCheck()", Module1.ProfileLibraryInitializeCheck(profiles));
         XtuTuningProfile* profile = NewProfile("Quiet", (1u, 42.0), (2u, -0.05));
-        std.de* hashTag = ConstructString((std.de*)NativeMemory.Alloc(32), "quiet-v1");
+        std.wstring* hashTag = ConstructString((std.wstring*)NativeMemory.Alloc(32), "quiet-v1");
         Module1.ProfileLibraryAddProfile(profiles, profile, hashTag);
         Show("Profile AddProfile(Quiet {1: 42, 2: -0.05}, quiet-v1)", string.Join(", ", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Profiles["Quiet"].Values));
         XtuTuningProfile* louder = NewProfile("Quiet", (1u, 44.0), (2u, -0.05));
@@ -134,9 +134,9 @@ internal static unsafe class Program
         Show("Profile UpdateProfile(Quiet {1: 43}, quiet-v2) (by value)", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.HashTags["Quiet"]);
         Show("Profile ProposeProfile(Quiet)", Module1.ProfileLibraryProposeProfile(profiles, &profile->Name));
         Show("Tuning control 1 pending", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib.Controls[1].Pending);
-        Show("Profile ProposeProfile(Loud), a name it does not hold", Module1.ProfileLibraryProposeProfile(profiles, ConstructString((std.de*)NativeMemory.Alloc(32), "Loud")));
+        Show("Profile ProposeProfile(Loud), a name it does not hold", Module1.ProfileLibraryProposeProfile(profiles, ConstructString((std.wstring*)NativeMemory.Alloc(32), "Loud")));
         string file = Path.Combine(Path.GetTempPath(), "OverclockingSdkWrapper-example-profile.txt");
-        std.de* filepath = ConstructString((std.de*)NativeMemory.Alloc(32), file);
+        std.wstring* filepath = ConstructString((std.wstring*)NativeMemory.Alloc(32), file);
         Show($"Profile ExportDefaultProfile(Quiet, {file})", Module1.ProfileLibraryExportDefaultProfile(profiles, &profile->Name, filepath));
         default(CProfileLibraryImpl).RemoveProfile("Quiet");
         Show("Profile RemoveProfile(Quiet); held", IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.Profiles.ContainsKey("Quiet"));

@@ -923,7 +923,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_RemoveProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, std.de* profileName)
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_RemoveProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, std.wstring* profileName)
     {
         bool flag = !ProfileLibrary_InitCheck();
         if (!flag)
@@ -932,7 +932,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_UpdateProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile, std.de* hashTag)
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_UpdateProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile, std.wstring* hashTag)
     {
         if (ProfileLibrary_InitCheck())
         {

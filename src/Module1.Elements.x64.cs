@@ -486,7 +486,7 @@ internal partial class Module1
         *(sbyte*)h = 0;
     }
 
-    internal static unsafe void eqo(std.de* h)
+    internal static unsafe void eqo(std.wstring* h)
     {
         *(ulong*)((byte*)h + 16) = 0uL;
         *(ulong*)((byte*)h + 24) = 7uL;
@@ -575,7 +575,7 @@ internal partial class Module1
     }
 
     // wstring::assign(const wchar_t*, size_type)
-    internal static unsafe std.de* eqd(std.de* h, char* _Ptr, ulong _Count)
+    internal static unsafe std.wstring* eqd(std.wstring* h, char* _Ptr, ulong _Count)
     {
         ulong capacity = *(ulong*)((byte*)h + 24);
         if (_Count <= capacity)
@@ -610,7 +610,7 @@ internal partial class Module1
     }
 
     // ~wstring: a heap buffer goes, the string is left empty.
-    internal static unsafe void DestroyWideString64(std.de* h)
+    internal static unsafe void DestroyWideString64(std.wstring* h)
     {
         if (IsLargeString((std.dh*)h))
         {
@@ -621,7 +621,7 @@ internal partial class Module1
     }
 
     // wstring(const wstring&): _Tidy_init(), then assign the source's chars.
-    internal static unsafe void CopyConstructWideString64(std.de* h, std.de* _Right)
+    internal static unsafe void CopyConstructWideString64(std.wstring* h, std.wstring* _Right)
     {
         eqo(h);
         eqd(h, fxc((std.dh*)_Right), *(ulong*)((byte*)_Right + 16));
@@ -630,32 +630,32 @@ internal partial class Module1
     // TuningValue: a double, then wstrings at 8, 40 and 72.
     internal static unsafe void egy(TuningValue* h)
     {
-        DestroyWideString64((std.de*)((byte*)h + 72));
-        DestroyWideString64((std.de*)((byte*)h + 40));
-        DestroyWideString64((std.de*)((byte*)h + 8));
+        DestroyWideString64((std.wstring*)((byte*)h + 72));
+        DestroyWideString64((std.wstring*)((byte*)h + 40));
+        DestroyWideString64((std.wstring*)((byte*)h + 8));
     }
 
     internal static unsafe void CopyConstructTuningValue64(TuningValue* h, TuningValue* _Right)
     {
         *(double*)h = *(double*)_Right;
-        CopyConstructWideString64((std.de*)((byte*)h + 8), (std.de*)((byte*)_Right + 8));
-        CopyConstructWideString64((std.de*)((byte*)h + 40), (std.de*)((byte*)_Right + 40));
-        CopyConstructWideString64((std.de*)((byte*)h + 72), (std.de*)((byte*)_Right + 72));
+        CopyConstructWideString64((std.wstring*)((byte*)h + 8), (std.wstring*)((byte*)_Right + 8));
+        CopyConstructWideString64((std.wstring*)((byte*)h + 40), (std.wstring*)((byte*)_Right + 40));
+        CopyConstructWideString64((std.wstring*)((byte*)h + 72), (std.wstring*)((byte*)_Right + 72));
     }
 
     // TuningCategoryItem: an int, then wstrings at 8 and 40.
     internal static unsafe void eif(TuningCategoryItem* h)
     {
-        DestroyWideString64((std.de*)((byte*)h + 40));
-        DestroyWideString64((std.de*)((byte*)h + 8));
+        DestroyWideString64((std.wstring*)((byte*)h + 40));
+        DestroyWideString64((std.wstring*)((byte*)h + 8));
     }
 
     internal static unsafe void eja(SystemHardwareItem* h)
     {
-        DestroyWideString64((std.de*)((byte*)h + 96));
-        DestroyWideString64((std.de*)((byte*)h + 64));
-        DestroyWideString64((std.de*)((byte*)h + 32));
-        DestroyWideString64((std.de*)h);
+        DestroyWideString64((std.wstring*)((byte*)h + 96));
+        DestroyWideString64((std.wstring*)((byte*)h + 64));
+        DestroyWideString64((std.wstring*)((byte*)h + 32));
+        DestroyWideString64((std.wstring*)h);
     }
 
     // TuningControlItem (1024 bytes, MoveAssignTuningControlItem's fields widened): wstrings, TuningValues and a list<TuningValue> at 944.
@@ -667,7 +667,7 @@ internal partial class Module1
         byte* item = (byte*)h;
         foreach (int offset in TuningControlItemStrings64)
         {
-            DestroyWideString64((std.de*)(item + offset));
+            DestroyWideString64((std.wstring*)(item + offset));
         }
 
         ehi((std.gv*)(item + 944));
@@ -686,7 +686,7 @@ internal partial class Module1
         memcpy(item, source, 1024uL);
         foreach (int offset in TuningControlItemStrings64)
         {
-            CopyConstructWideString64((std.de*)(item + offset), (std.de*)(source + offset));
+            CopyConstructWideString64((std.wstring*)(item + offset), (std.wstring*)(source + offset));
         }
 
         foreach (int offset in TuningControlItemValues64)
@@ -720,15 +720,15 @@ internal partial class Module1
     internal static unsafe IncompatibleImportResolutionItem* dsg(IncompatibleImportResolutionItem* h, IncompatibleImportResolutionItem* _Right)
     {
         CopyConstructTuningValue64((TuningValue*)h, (TuningValue*)_Right);
-        CopyConstructWideString64((std.de*)((byte*)h + 104), (std.de*)((byte*)_Right + 104));
-        CopyConstructWideString64((std.de*)((byte*)h + 136), (std.de*)((byte*)_Right + 136));
+        CopyConstructWideString64((std.wstring*)((byte*)h + 104), (std.wstring*)((byte*)_Right + 104));
+        CopyConstructWideString64((std.wstring*)((byte*)h + 136), (std.wstring*)((byte*)_Right + 136));
         return h;
     }
 
     internal static unsafe void dxq(IncompatibleImportResolutionItem* h)
     {
-        DestroyWideString64((std.de*)((byte*)h + 136));
-        DestroyWideString64((std.de*)((byte*)h + 104));
+        DestroyWideString64((std.wstring*)((byte*)h + 136));
+        DestroyWideString64((std.wstring*)((byte*)h + 104));
         egz((TuningValue*)h, 0u);
     }
 
@@ -737,7 +737,7 @@ internal partial class Module1
     {
         *(int*)h = *(int*)_Right;
         CopyConstructTuningValue64((TuningValue*)((byte*)h + 8), (TuningValue*)((byte*)_Right + 8));
-        CopyConstructWideString64((std.de*)((byte*)h + 112), (std.de*)((byte*)_Right + 112));
+        CopyConstructWideString64((std.wstring*)((byte*)h + 112), (std.wstring*)((byte*)_Right + 112));
         return h;
     }
 
@@ -763,7 +763,7 @@ internal partial class Module1
         *(int*)h = *(int*)_Right;
         for (int offset = 8; offset < 168; offset += 32)
         {
-            CopyConstructWideString64((std.de*)((byte*)h + offset), (std.de*)((byte*)_Right + offset));
+            CopyConstructWideString64((std.wstring*)((byte*)h + offset), (std.wstring*)((byte*)_Right + offset));
         }
 
         return h;
@@ -774,7 +774,7 @@ internal partial class Module1
     {
         for (int offset = 0; offset < 128; offset += 32)
         {
-            CopyConstructWideString64((std.de*)((byte*)h + offset), (std.de*)((byte*)_Right + offset));
+            CopyConstructWideString64((std.wstring*)((byte*)h + offset), (std.wstring*)((byte*)_Right + offset));
         }
 
         return h;
@@ -798,7 +798,7 @@ internal partial class Module1
 
         for (int offset = 72; offset < 296; offset += 32)
         {
-            CopyConstructWideString64((std.de*)(control + offset), (std.de*)(source + offset));
+            CopyConstructWideString64((std.wstring*)(control + offset), (std.wstring*)(source + offset));
         }
 
         return h;

@@ -166,8 +166,8 @@ internal partial class Module1
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
             next = *(int*)node;
-            DestroyWideString((std.de*)(node + 8 + 104));
-            DestroyWideString((std.de*)(node + 8 + 80));
+            DestroyWideString((std.wstring*)(node + 8 + 104));
+            DestroyWideString((std.wstring*)(node + 8 + 80));
             buv((TuningValue*)(node + 8));
             delete((void*)node, 136u);
         }
@@ -182,7 +182,7 @@ internal partial class Module1
             for (int item = UnlinkListNodes((void*)(node + 8)), nextItem; item != *(int*)(node + 8); item = nextItem)
             {
                 nextItem = *(int*)item;
-                DestroyWideString((std.de*)(item + 8 + 88));
+                DestroyWideString((std.wstring*)(item + 8 + 88));
                 buv((TuningValue*)(item + 8 + 8));
                 delete((void*)item, 120u);
             }
@@ -193,14 +193,14 @@ internal partial class Module1
     }
 
     // wstring: 16 bytes of buffer or its pointer, the size at 16, the capacity at 20; large from a capacity of 8.
-    internal static unsafe void TidyInitWideString(std.de* h)
+    internal static unsafe void TidyInitWideString(std.wstring* h)
     {
         *(int*)((byte*)h + 16) = 0;
         *(int*)((byte*)h + 20) = 7;
         *(char*)h = '\0';
     }
 
-    internal static unsafe void DestroyWideString(std.de* h)
+    internal static unsafe void DestroyWideString(std.wstring* h)
     {
         uint capacity = (uint)(*(int*)((byte*)h + 20));
         if (capacity >= 8u)
@@ -211,7 +211,7 @@ internal partial class Module1
         TidyInitWideString(h);
     }
 
-    internal static unsafe void CopyConstructWideString(std.de* h, std.de* _Right)
+    internal static unsafe void CopyConstructWideString(std.wstring* h, std.wstring* _Right)
     {
         uint size = (uint)(*(int*)((byte*)_Right + 16));
         char* source = (uint)(*(int*)((byte*)_Right + 20)) >= 8u ? (char*)*(int*)_Right : (char*)_Right;
@@ -233,7 +233,7 @@ internal partial class Module1
     }
 
     // wstring::operator=(wstring&&)
-    internal static unsafe std.de* ccz(std.de* h, std.de* _Right)
+    internal static unsafe std.wstring* ccz(std.wstring* h, std.wstring* _Right)
     {
         if (h != _Right)
         {
@@ -248,25 +248,25 @@ internal partial class Module1
     // TuningValue: a double, then wstrings at 8, 32 and 56.
     internal static unsafe void buv(TuningValue* h)
     {
-        DestroyWideString((std.de*)((byte*)h + 56));
-        DestroyWideString((std.de*)((byte*)h + 32));
-        DestroyWideString((std.de*)((byte*)h + 8));
+        DestroyWideString((std.wstring*)((byte*)h + 56));
+        DestroyWideString((std.wstring*)((byte*)h + 32));
+        DestroyWideString((std.wstring*)((byte*)h + 8));
     }
 
     internal static unsafe void CopyConstructTuningValue(TuningValue* h, TuningValue* _Right)
     {
         *(double*)h = *(double*)_Right;
-        CopyConstructWideString((std.de*)((byte*)h + 8), (std.de*)((byte*)_Right + 8));
-        CopyConstructWideString((std.de*)((byte*)h + 32), (std.de*)((byte*)_Right + 32));
-        CopyConstructWideString((std.de*)((byte*)h + 56), (std.de*)((byte*)_Right + 56));
+        CopyConstructWideString((std.wstring*)((byte*)h + 8), (std.wstring*)((byte*)_Right + 8));
+        CopyConstructWideString((std.wstring*)((byte*)h + 32), (std.wstring*)((byte*)_Right + 32));
+        CopyConstructWideString((std.wstring*)((byte*)h + 56), (std.wstring*)((byte*)_Right + 56));
     }
 
     internal static unsafe TuningValue* bqv(TuningValue* h, TuningValue* _Right)
     {
         *(double*)h = *(double*)_Right;
-        ccz((std.de*)((byte*)h + 8), (std.de*)((byte*)_Right + 8));
-        ccz((std.de*)((byte*)h + 32), (std.de*)((byte*)_Right + 32));
-        ccz((std.de*)((byte*)h + 56), (std.de*)((byte*)_Right + 56));
+        ccz((std.wstring*)((byte*)h + 8), (std.wstring*)((byte*)_Right + 8));
+        ccz((std.wstring*)((byte*)h + 32), (std.wstring*)((byte*)_Right + 32));
+        ccz((std.wstring*)((byte*)h + 56), (std.wstring*)((byte*)_Right + 56));
         return h;
     }
 
@@ -276,7 +276,7 @@ internal partial class Module1
         byte* item = (byte*)h;
         foreach (int offset in TuningControlItemStrings)
         {
-            DestroyWideString((std.de*)(item + offset));
+            DestroyWideString((std.wstring*)(item + offset));
         }
 
         bve((std.gv*)(item + 716));
@@ -294,7 +294,7 @@ internal partial class Module1
         memmove(item, source, 776u);
         foreach (int offset in TuningControlItemStrings)
         {
-            CopyConstructWideString((std.de*)(item + offset), (std.de*)(source + offset));
+            CopyConstructWideString((std.wstring*)(item + offset), (std.wstring*)(source + offset));
         }
 
         foreach (int offset in TuningControlItemValues)
@@ -317,17 +317,17 @@ internal partial class Module1
 
     internal static unsafe void bwx(SystemHardwareItem* h)
     {
-        DestroyWideString((std.de*)((byte*)h + 72));
-        DestroyWideString((std.de*)((byte*)h + 48));
-        DestroyWideString((std.de*)((byte*)h + 24));
-        DestroyWideString((std.de*)h);
+        DestroyWideString((std.wstring*)((byte*)h + 72));
+        DestroyWideString((std.wstring*)((byte*)h + 48));
+        DestroyWideString((std.wstring*)((byte*)h + 24));
+        DestroyWideString((std.wstring*)h);
     }
 
     // TuningCategoryItem's deleting destructor: an int, then wstrings at 4 and 28.
     internal static unsafe void* bwd(TuningCategoryItem* h, uint A_0)
     {
-        DestroyWideString((std.de*)((byte*)h + 28));
-        DestroyWideString((std.de*)((byte*)h + 4));
+        DestroyWideString((std.wstring*)((byte*)h + 28));
+        DestroyWideString((std.wstring*)((byte*)h + 4));
         if ((A_0 & 1u) != 0u)
         {
             delete((void*)h, 52u);
@@ -349,8 +349,8 @@ internal partial class Module1
     internal static unsafe IncompatibleImportResolutionItem* bgb(IncompatibleImportResolutionItem* h, IncompatibleImportResolutionItem* _Right)
     {
         CopyConstructTuningValue((TuningValue*)h, (TuningValue*)_Right);
-        CopyConstructWideString((std.de*)((byte*)h + 80), (std.de*)((byte*)_Right + 80));
-        CopyConstructWideString((std.de*)((byte*)h + 104), (std.de*)((byte*)_Right + 104));
+        CopyConstructWideString((std.wstring*)((byte*)h + 80), (std.wstring*)((byte*)_Right + 80));
+        CopyConstructWideString((std.wstring*)((byte*)h + 104), (std.wstring*)((byte*)_Right + 104));
         return h;
     }
 
@@ -359,7 +359,7 @@ internal partial class Module1
     {
         *(int*)h = *(int*)_Right;
         CopyConstructTuningValue((TuningValue*)((byte*)h + 8), (TuningValue*)((byte*)_Right + 8));
-        CopyConstructWideString((std.de*)((byte*)h + 88), (std.de*)((byte*)_Right + 88));
+        CopyConstructWideString((std.wstring*)((byte*)h + 88), (std.wstring*)((byte*)_Right + 88));
         return h;
     }
 

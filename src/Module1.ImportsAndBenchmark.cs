@@ -294,7 +294,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe global::NS_IntelBenchmarkSdkWrapper.HwbotProfileUploadStatus CompareOnline(global::NS_IntelBenchmarkSdkWrapper.CBenchmarkLibraryImpl* h, std.de* profileId)
+    internal static unsafe global::NS_IntelBenchmarkSdkWrapper.HwbotProfileUploadStatus CompareOnline(global::NS_IntelBenchmarkSdkWrapper.CBenchmarkLibraryImpl* h, std.wstring* profileId)
     {
         if (global::NS_IntelBenchmarkSdkWrapper.IntelBenchmarkInterfaceHelper.GetSdkInterface() is not null)
         {
@@ -322,7 +322,7 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsLargeString(std.dh* h)
     {
-        return ((8 <= h->bm) ? 1u : 0u) != 0;
+        return 8 <= h->_Myres;
     }
 
     internal static unsafe char* UnfancyPointer(char* _Ptr)
@@ -333,9 +333,9 @@ internal partial class Module1
     internal static unsafe char* GetStringPointer(std.dh* h)
     {
         char* num = (char*)h;
-        if (((8 <= h->bm) ? 1u : 0u) != 0)
+        if (8 <= h->_Myres)
         {
-            num = (char*)h->bj;
+            num = h->_Ptr;
         }
 
         return num;
@@ -351,23 +351,23 @@ internal partial class Module1
         return (std.dh*)h;
     }
 
-    internal static unsafe char* GetStringPointer(std.de* h)
+    internal static unsafe char* GetStringPointer(std.wstring* h)
     {
         char* num = (char*)h;
-        if (((8 <= h->bm) ? 1u : 0u) != 0)
+        if (8 <= h->_Myres)
         {
-            num = (char*)h->bj;
+            num = h->_Ptr;
         }
 
         return num;
     }
 
-    internal static unsafe string ToManagedString(std.de* in_str)
+    internal static unsafe string ToManagedString(std.wstring* in_str)
     {
         char* num = (char*)in_str;
-        if (((8 <= in_str->bm) ? 1u : 0u) != 0)
+        if (8 <= in_str->_Myres)
         {
-            num = (char*)in_str->bj;
+            num = in_str->_Ptr;
         }
 
         return new string(num);

@@ -318,7 +318,7 @@ internal partial class Module1
         n = h;
         return n;
     }
-    internal unsafe static string convert_from_cpp_str(std.de* in_str)
+    internal unsafe static string convert_from_cpp_str(std.wstring* in_str)
     {
         string h = null;
         h = new System.String(GetStringPointer(in_str));
@@ -833,9 +833,9 @@ internal partial class Module1
         }
         return h;
     }
-    internal unsafe static std.de* epa(std.de* _Val)
+    internal unsafe static std.wstring* epa(std.wstring* _Val)
     {
-        std.de* h = _Val;
+        std.wstring* h = _Val;
         return h;
     }
     internal unsafe static void epb(std.ku* _Left, std.ku* _Right, std.ak __unnamed002)
@@ -1008,9 +1008,9 @@ internal partial class Module1
         ulong h = wcslen(_First);
         return h;
     }
-    internal unsafe static std.de* eqd(std.de* h, char* _Ptr)
+    internal unsafe static std.wstring* eqd(std.wstring* h, char* _Ptr)
     {
-        std.de* n = eqd(h, _Ptr, eqe(eqf(_Ptr)));
+        std.wstring* n = eqd(h, _Ptr, eqe(eqf(_Ptr)));
         return n;
     }
     internal unsafe static std.dh._Bxty* eqh(std.dh._Bxty* h)
@@ -1044,7 +1044,7 @@ internal partial class Module1
         std.dh* h = _Val;
         return h;
     }
-    internal unsafe static void eqp(std.de* h, std.de* _Right, std.ak __unnamed001)
+    internal unsafe static void eqp(std.wstring* h, std.wstring* _Right, std.ak __unnamed001)
     {
         byte* n, p;
         std.dh* t = fxe((std.dj*)_Right);
@@ -1053,9 +1053,9 @@ internal partial class Module1
         memcpy(p, n, 32uL);
         eqo(_Right);
     }
-    internal unsafe static std.de* eqq(std.de* _Arg)
+    internal unsafe static std.wstring* eqq(std.wstring* _Arg)
     {
-        std.de* h = _Arg;
+        std.wstring* h = _Arg;
         return h;
     }
     internal unsafe static void eqr(std.dh._Bxty* h)

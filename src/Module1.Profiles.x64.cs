@@ -5,13 +5,13 @@ using NS_OverclockingSdkWrapper;
 using std;
 
 internal partial class Module1 {
-    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_AddProfile(CProfileLibraryImpl* h, XtuTuningProfile* profile, std.de* hashTag) {
+    internal static unsafe void ProfileLibrary_CProfileLibraryImpl_AddProfile(CProfileLibraryImpl* h, XtuTuningProfile* profile, std.wstring* hashTag) {
         if (ProfileLibrary_InitCheck()) {
             IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), convert_from_cpp_str(hashTag));
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ProfileLibrary_CProfileLibraryImpl_ProposeProfile(CProfileLibraryImpl* h, std.de* profileName) {
+    internal static unsafe bool ProfileLibrary_CProfileLibraryImpl_ProposeProfile(CProfileLibraryImpl* h, std.wstring* profileName) {
         bool n;
         if (!ProfileLibrary_InitCheck()) {
             n = false;
@@ -20,7 +20,7 @@ internal partial class Module1 {
         }
         return n;
     }
-    internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile(CProfileLibraryImpl* h, std.de* profileName, std.de* filepath) {
+    internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile(CProfileLibraryImpl* h, std.wstring* profileName, std.wstring* filepath) {
         ExportState n;
         if (!ProfileLibrary_InitCheck()) {
             n = (ExportState) 0;
@@ -30,7 +30,7 @@ internal partial class Module1 {
         }
         return n;
     }
-    internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ImportProfile(CProfileLibraryImpl* h, std.de* profileId, std.de* filepath) {
+    internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ImportProfile(CProfileLibraryImpl* h, std.wstring* profileId, std.wstring* filepath) {
         ExportState n;
         if (!ProfileLibrary_InitCheck()) {
             n = (ExportState) 0;

@@ -9,23 +9,23 @@ internal partial class Module1
         return DateTimeOffset.FromUnixTimeSeconds(in_dt).UtcDateTime;
     }
 
-    internal static unsafe void ProfileLibraryAddProfile(CProfileLibraryImpl* self, XtuTuningProfile* profile, std.de* hashTag)
+    internal static unsafe void ProfileLibraryAddProfile(CProfileLibraryImpl* self, XtuTuningProfile* profile, std.wstring* hashTag)
     {
         if (IsProfileLibraryAvailable()) IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.AddProfile(ToManagedProfile(*profile), ToManagedString(hashTag));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ProfileLibraryProposeProfile(CProfileLibraryImpl* self, std.de* profileName)
+    internal static unsafe bool ProfileLibraryProposeProfile(CProfileLibraryImpl* self, std.wstring* profileName)
     {
         return IsProfileLibraryAvailable() && IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(ToManagedString(profileName));
     }
 
-    internal static unsafe ExportState ProfileLibraryExportDefaultProfile(CProfileLibraryImpl* self, std.de* profileName, std.de* filepath)
+    internal static unsafe ExportState ProfileLibraryExportDefaultProfile(CProfileLibraryImpl* self, std.wstring* profileName, std.wstring* filepath)
     {
         return !IsProfileLibraryAvailable() ? default(ExportState) : IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(ToManagedString(profileName), ToManagedString(filepath));
     }
 
-    internal static unsafe ExportState ProfileLibraryImportProfile(CProfileLibraryImpl* self, std.de* profileId, std.de* filepath)
+    internal static unsafe ExportState ProfileLibraryImportProfile(CProfileLibraryImpl* self, std.wstring* profileId, std.wstring* filepath)
     {
         if (!IsProfileLibraryAvailable())
         {
@@ -185,7 +185,7 @@ internal partial class Module1
         MoveAssignImportList((std.hb*)((ulong)self + 8), (std.hb*)((ulong)other + 8));
         MoveAssignIncompatibleList((std.he*)((ulong)self + 16), (std.he*)((ulong)other + 16));
         MoveAssignChangeList((std.hh*)((ulong)self + 24), (std.hh*)((ulong)other + 24));
-        ccz((std.de*)((ulong)self + 32), (std.de*)((ulong)other + 32));
+        ccz((std.wstring*)((ulong)self + 32), (std.wstring*)((ulong)other + 32));
         return self;
     }
 
@@ -405,23 +405,23 @@ internal partial class Module1
         *(byte*)((ulong)self + 8) = *(byte*)((ulong)other + 8);
         *(byte*)((ulong)self + 9) = *(byte*)((ulong)other + 9);
         *(int*)((ulong)self + 12) = *(int*)((ulong)other + 12);
-        ccz((std.de*)((ulong)self + 16), (std.de*)((ulong)other + 16));
+        ccz((std.wstring*)((ulong)self + 16), (std.wstring*)((ulong)other + 16));
         *(int*)((ulong)self + 40) = *(int*)((ulong)other + 40);
-        ccz((std.de*)((ulong)self + 44), (std.de*)((ulong)other + 44));
-        ccz((std.de*)((ulong)self + 68), (std.de*)((ulong)other + 68));
-        ccz((std.de*)((ulong)self + 92), (std.de*)((ulong)other + 92));
-        ccz((std.de*)((ulong)self + 116), (std.de*)((ulong)other + 116));
-        ccz((std.de*)((ulong)self + 140), (std.de*)((ulong)other + 140));
-        ccz((std.de*)((ulong)self + 164), (std.de*)((ulong)other + 164));
+        ccz((std.wstring*)((ulong)self + 44), (std.wstring*)((ulong)other + 44));
+        ccz((std.wstring*)((ulong)self + 68), (std.wstring*)((ulong)other + 68));
+        ccz((std.wstring*)((ulong)self + 92), (std.wstring*)((ulong)other + 92));
+        ccz((std.wstring*)((ulong)self + 116), (std.wstring*)((ulong)other + 116));
+        ccz((std.wstring*)((ulong)self + 140), (std.wstring*)((ulong)other + 140));
+        ccz((std.wstring*)((ulong)self + 164), (std.wstring*)((ulong)other + 164));
         *(byte*)((ulong)self + 188) = *(byte*)((ulong)other + 188);
         *(byte*)((ulong)self + 189) = *(byte*)((ulong)other + 189);
-        ccz((std.de*)((ulong)self + 192), (std.de*)((ulong)other + 192));
+        ccz((std.wstring*)((ulong)self + 192), (std.wstring*)((ulong)other + 192));
         *(double*)((ulong)self + 216) = *(double*)((ulong)other + 216);
         *(byte*)((ulong)self + 224) = *(byte*)((ulong)other + 224);
-        ccz((std.de*)((ulong)self + 228), (std.de*)((ulong)other + 228));
+        ccz((std.wstring*)((ulong)self + 228), (std.wstring*)((ulong)other + 228));
         *(byte*)((ulong)self + 252) = *(byte*)((ulong)other + 252);
-        ccz((std.de*)((ulong)self + 256), (std.de*)((ulong)other + 256));
-        ccz((std.de*)((ulong)self + 280), (std.de*)((ulong)other + 280));
+        ccz((std.wstring*)((ulong)self + 256), (std.wstring*)((ulong)other + 256));
+        ccz((std.wstring*)((ulong)self + 280), (std.wstring*)((ulong)other + 280));
         bqv((TuningValue*)((ulong)self + 304), (TuningValue*)((ulong)other + 304));
         bqv((TuningValue*)((ulong)self + 384), (TuningValue*)((ulong)other + 384));
         bqv((TuningValue*)((ulong)self + 464), (TuningValue*)((ulong)other + 464));
@@ -431,8 +431,8 @@ internal partial class Module1
         bqv((TuningValue*)((ulong)self + 632), (TuningValue*)((ulong)other + 632));
         *(byte*)((ulong)self + 712) = *(byte*)((ulong)other + 712);
         MoveAssignControlOptions((std.gv*)((ulong)self + 716), (std.gv*)((ulong)other + 716));
-        ccz((std.de*)((ulong)self + 724), (std.de*)((ulong)other + 724));
-        ccz((std.de*)((ulong)self + 748), (std.de*)((ulong)other + 748));
+        ccz((std.wstring*)((ulong)self + 724), (std.wstring*)((ulong)other + 724));
+        ccz((std.wstring*)((ulong)self + 748), (std.wstring*)((ulong)other + 748));
         return self;
     }
 

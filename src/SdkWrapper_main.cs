@@ -70,7 +70,7 @@ internal unsafe partial class SdkWrapper_main {
 
         return result;
     }
-    internal static HwbotProfileUploadStatus CBenchmarkLibraryImpl_CompareOnline(CBenchmarkLibraryImpl* h, std.de* profileId) {
+    internal static HwbotProfileUploadStatus CBenchmarkLibraryImpl_CompareOnline(CBenchmarkLibraryImpl* h, std.wstring* profileId) {
         HwbotProfileUploadStatus result = HwbotProfileUploadStatus.HwbotProfileFailedToFindResults;
 
         if (IsBenchmarkSdkInstalled()) {
@@ -114,10 +114,10 @@ internal unsafe partial class SdkWrapper_main {
     internal static std.dh* _Get_unwrapped4(std.dj* it) {
         return _Get_unwrapped2((std.di*)it);
     }
-    internal static char* _Get_unwrapped3(std.de* it) {
+    internal static char* _Get_unwrapped3(std.wstring* it) {
         return _Ptr2(_Get_unwrapped4((std.dj*)it));
     }
-    internal static string convert_from_cpp_str(std.de* in_str) {
+    internal static string convert_from_cpp_str(std.wstring* in_str) {
         string result = new string(_Get_unwrapped3(in_str));
 
         return result;

@@ -95,7 +95,7 @@ namespace NS_OverclockingSdkWrapper
 
     internal struct XtuTuningProfile
     {
-        internal std.de Name;
+        internal std.wstring Name;
         internal XtuTuningChangeList Changes;
     }
 }

@@ -26,7 +26,7 @@ public unsafe class AbsentLibraryTests
         sdk.ProcessLib = null;
         sdk.SystemInfoLib = new SystemInfoLibrary { WatchdogTimer = null, Processor = null, ServiceInfo = null };
         bool requiresReboot = false;
-        std.de* name = Host.NewString("Quiet");
+        std.wstring* name = Host.NewString("Quiet");
         XtuTuningProfile* profile = Host.NewProfile("Quiet", (1u, 42.0));
         try
         {

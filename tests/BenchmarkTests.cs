@@ -26,7 +26,7 @@ public unsafe class BenchmarkTests
         delegate*<CBenchmarkLibraryImpl*, void> start = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
         delegate*<CBenchmarkLibraryImpl*, bool, void> stop = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StopBenchmarkRun : &Module1.StopBenchmarkRun;
         delegate*<CBenchmarkLibraryImpl*, bool> isRunning = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_IsBenchmarkRunning : &Module1.IsBenchmarkRunning;
-        delegate*<CBenchmarkLibraryImpl*, std.de*, HwbotProfileUploadStatus> compareOnline = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_CompareOnline : &Module1.CompareOnline;
+        delegate*<CBenchmarkLibraryImpl*, std.wstring*, HwbotProfileUploadStatus> compareOnline = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_CompareOnline : &Module1.CompareOnline;
         delegate*<IntelBenchmarkSDKWrapper*, IBenchmarkLibrary*> getLibrary = named ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_GetIBenchmarkLibrary : &Module1.GetBenchmarkLibrary;
         delegate*<IntelBenchmarkSDKWrapper*, void> release = named ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_ReleaseBenchmarkLibrary : &Module1.ReleaseBenchmarkLibrary;
         BenchmarkLibrary sdk = IntelBenchmarkInterfaceHelper.GetSdkInterface();

@@ -8,7 +8,7 @@ public unsafe class ConversionTests
     [InlineData("Per-core ratio limit, active cores 1-8")]
     public void NativeStringsReadBackInEachCopy(string text)
     {
-        std.de* value = Host.NewString(text);
+        std.wstring* value = Host.NewString(text);
 
         Assert.Equal(text.Length >= 8, Module1.IsLargeString((std.dh*)value));
         Assert.Equal(text, Module1.ToManagedString(value));

@@ -13,14 +13,14 @@ internal static unsafe class Host
     internal static COverclockingSdkWrapper* Wrapper => (COverclockingSdkWrapper*)Module1.GetInterface();
 
     // A wstring: constructed, then assigned.
-    internal static std.de* NewString(string text)
+    internal static std.wstring* NewString(string text)
     {
-        std.de* value = (std.de*)NativeMemory.Alloc(32);
+        std.wstring* value = (std.wstring*)NativeMemory.Alloc(32);
         ConstructString(value, text);
         return value;
     }
 
-    internal static void ConstructString(std.de* value, string text)
+    internal static void ConstructString(std.wstring* value, string text)
     {
         Module1.epi((std.dj*)value);
         Module1.eqo(value);
@@ -43,7 +43,7 @@ internal static unsafe class Host
             *(double*)(item + 8) = value;
             for (int offset = 16; offset < sizeof(TuningItem); offset += 32)
             {
-                ConstructString((std.de*)(item + offset), "");
+                ConstructString((std.wstring*)(item + offset), "");
             }
             std.ig* allocator = Module1.dth((std.ii*)&profile->Changes);
             byte* node = (byte*)Module1.dtv(allocator, 1uL);

@@ -11,10 +11,10 @@ public unsafe class ProfileTests
     {
         internal delegate*<CProfileLibraryImpl*, void> Initialize;
         internal delegate*<CProfileLibraryImpl*, bool> InitializeCheck;
-        internal delegate*<CProfileLibraryImpl*, XtuTuningProfile*, std.de*, void> Add;
-        internal delegate*<CProfileLibraryImpl*, std.de*, bool> Propose;
-        internal delegate*<CProfileLibraryImpl*, std.de*, std.de*, ExportState> Export;
-        internal delegate*<CProfileLibraryImpl*, std.de*, std.de*, ExportState> Import;
+        internal delegate*<CProfileLibraryImpl*, XtuTuningProfile*, std.wstring*, void> Add;
+        internal delegate*<CProfileLibraryImpl*, std.wstring*, bool> Propose;
+        internal delegate*<CProfileLibraryImpl*, std.wstring*, std.wstring*, ExportState> Export;
+        internal delegate*<CProfileLibraryImpl*, std.wstring*, std.wstring*, ExportState> Import;
     }
 
     private static Profiles Copy(bool named)
@@ -41,7 +41,7 @@ public unsafe class ProfileTests
         CProfileLibraryImpl* profiles = FreshProfiles(out ProfileLibrary sdk);
         XtuTuningProfile* quiet = Host.NewProfile("Quiet", (1u, 42.0), (2u, -0.05));
         XtuTuningProfile* louder = Host.NewProfile("Quiet", (1u, 44.0));
-        std.de* file = Host.NewString(Path.Combine(Path.GetTempPath(), $"OverclockingSdkWrapper-test-{named}.txt"));
+        std.wstring* file = Host.NewString(Path.Combine(Path.GetTempPath(), $"OverclockingSdkWrapper-test-{named}.txt"));
 
         Assert.False(copy.InitializeCheck(profiles));
         copy.Initialize(profiles);
@@ -80,7 +80,7 @@ public unsafe class ProfileTests
         }
         Assert.Empty(sdk.Profiles);
         // The import reads the file the caller names, here the exported file after it was moved.
-        std.de* moved = Host.NewString(Module1.ToManagedString(file) + ".moved");
+        std.wstring* moved = Host.NewString(Module1.ToManagedString(file) + ".moved");
         File.Move(Module1.ToManagedString(file), Module1.ToManagedString(moved), true);
         Assert.Equal(ExportState.Succeeded, copy.Import(profiles, &quiet->Name, moved));
         Assert.Equal(new Dictionary<uint, decimal> { [1] = 42m, [2] = -0.05m }, sdk.Profiles["Quiet"].Values);
@@ -94,7 +94,7 @@ public unsafe class ProfileTests
     {
         Profiles copy = Copy(named);
         CProfileLibraryImpl* profiles = FreshProfiles(out ProfileLibrary sdk);
-        std.de* ghost = Host.NewString("Ghost");
+        std.wstring* ghost = Host.NewString("Ghost");
         string file = Path.Combine(Path.GetTempPath(), "OverclockingSdkWrapper-test-ghost.txt");
 
         Assert.False(copy.Propose(profiles, ghost));

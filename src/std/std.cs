@@ -7,17 +7,17 @@ namespace std
 {
     // std::wstring (basic_string / _String_val<wchar_t>), x64: the buffer or its pointer at 0, _Mysize at 16, _Myres at 24.
     [StructLayout(LayoutKind.Explicit, Size = 32)]
-    internal unsafe struct de
+    internal unsafe struct wstring
     {
-        [FieldOffset(0)] internal char* bj;
-        [FieldOffset(24)] internal ulong bm;
+        [FieldOffset(0)] internal char* _Ptr;
+        [FieldOffset(24)] internal ulong _Myres;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 32)]
     internal unsafe struct dh
     {
-        [FieldOffset(0)] internal char* bj;
-        [FieldOffset(24)] internal ulong bm;
+        [FieldOffset(0)] internal char* _Ptr;
+        [FieldOffset(24)] internal ulong _Myres;
 
         internal struct _Bxty { }
     }
