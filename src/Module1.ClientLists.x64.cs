@@ -916,8 +916,7 @@ internal static partial class Module1
 
     internal static unsafe void ProfileLibrary_CProfileLibraryImpl_UpdateProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, NS_OverclockingSdkWrapper.XtuTuningProfile* profile)
     {
-        bool flag = !ProfileLibrary_InitCheck();
-        if (!flag)
+        if (ProfileLibrary_InitCheck())
         {
             NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.UpdateProfile(ToManagedProfile(*profile));
         }
@@ -925,8 +924,7 @@ internal static partial class Module1
 
     internal static unsafe void ProfileLibrary_CProfileLibraryImpl_RemoveProfile(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h, std.wstring* profileName)
     {
-        bool flag = !ProfileLibrary_InitCheck();
-        if (!flag)
+        if (ProfileLibrary_InitCheck())
         {
             NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.RemoveProfile(convert_from_cpp_str(profileName));
         }

@@ -220,7 +220,7 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsBenchmarkSdkAvailable()
     {
-        return ((global::NS_IntelBenchmarkSdkWrapper.IntelBenchmarkInterfaceHelper.GetSdkInterface() is not null) ? 1 : 0) != 0;
+        return global::NS_IntelBenchmarkSdkWrapper.IntelBenchmarkInterfaceHelper.GetSdkInterface() is not null;
     }
 
     internal static unsafe void OnBenchmarkFullRunCompleted(global::NS_IntelBenchmarkSdkWrapper.XtuBenchmarkData* data)
@@ -386,7 +386,7 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsMonitoringLibraryAvailable()
     {
-        return ((global::NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() != null && global::NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib != null) ? 1 : 0) != 0;
+        return global::NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() != null && global::NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().MonitoringLib != null;
     }
 
     internal static unsafe void InitializeMonitoring(global::NS_OverclockingSdkWrapper.CMonitoringLibraryImpl* h)

@@ -244,31 +244,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool ProfileLibrary_CProfileLibraryImpl_InitializeCheck(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h)
     {
-        bool n;
         if (ProfileLibrary_InitCheck())
         {
-            n = NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.InitializeCheck();
+            return NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.InitializeCheck();
         }
-        else
-        {
-            n = false;
-        }
-        return n;
+        return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ProfileLibrary_InitCheck()
     {
-        int h;
-        if (null != (object)NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != (object)NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib)
-        {
-            h = 1;
-        }
-        else
-        {
-            h = 0;
-        }
-        bool n = h != 0;
-        return n;
+        return null != NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != NS_OverclockingSdkWrapper.IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib;
     }
     internal unsafe static void ProfileLibrary_CProfileLibraryImpl_Initialize(NS_OverclockingSdkWrapper.CProfileLibraryImpl* h)
     {
@@ -285,7 +270,6 @@ internal partial class Module1
     internal static ulong ejs(ulong _Count)
     {
         ulong h, n;
-        ulong p = 128102389400760775uL;
         h = _Count * 144uL;
         if (128102389400760775uL < _Count)
         {
@@ -297,7 +281,6 @@ internal partial class Module1
     internal static ulong ejt(ulong _Count)
     {
         ulong h, n;
-        ulong p = 100254043878856258uL;
         h = _Count * 184uL;
         if (100254043878856258uL < _Count)
         {
@@ -309,7 +292,6 @@ internal partial class Module1
     internal static ulong eju(ulong _Count)
     {
         ulong h, n;
-        ulong p = 461168601842738790uL;
         h = _Count * 40uL;
         if (461168601842738790uL < _Count)
         {
@@ -670,7 +652,6 @@ internal partial class Module1
     internal static ulong enk(ulong _Count)
     {
         ulong h, n;
-        ulong p = 768614336404564650uL;
         h = _Count * 24uL;
         if (768614336404564650uL < _Count)
         {
@@ -960,7 +941,6 @@ internal partial class Module1
     internal static ulong epw(ulong _Count)
     {
         ulong h, n;
-        ulong p = 9223372036854775807uL;
         h = _Count * 2uL;
         if (9223372036854775807uL < _Count)
         {

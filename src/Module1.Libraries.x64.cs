@@ -699,7 +699,7 @@ using NS_OverclockingSdkWrapper;
             }
             else
             {
-                result = 4294967295U;
+                result = uint.MaxValue;
             }
         
             return result;

@@ -62,7 +62,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsTuningLibraryAvailable()
 		{
-			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib ? true : false;
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().TuningLib;
 		}
 
 		internal static void TuningLibraryInitialize(CTuningLibraryImpl* h)
@@ -268,7 +268,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsWatchdogTimerAvailable()
 		{
-			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer ? true : false;
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.WatchdogTimer;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -304,7 +304,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsProcessorInfoAvailable()
 		{
-			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor ? true : false;
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.Processor;
 		}
 
 		internal static uint ProcessorGetPhysicalCpuCoreCount(CProcessorInfoImpl* h)
@@ -496,7 +496,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsServiceInfoAvailable()
 		{
-			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.ServiceInfo ? true : false;
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().SystemInfoLib.ServiceInfo;
 		}
 
 		internal static uint ServiceInfoGetInterfaceLevel(COverclockingServiceInfo* h)
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsProcessLibraryAvailable()
 		{
-			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProcessLib ? true : false;
+			return null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle() && null != IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProcessLib;
 		}
 
 		internal static IProfileLibrary* GetProfileLibrary(COverclockingSdkWrapper* h)

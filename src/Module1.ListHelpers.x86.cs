@@ -302,14 +302,11 @@ internal partial class Module1
 
     internal static unsafe void FreeControlItemNode(global::std.gu* h, global::std.gr* _Pnode)
     {
-        void* ptr = ((void*)(_Pnode));
-        uint num = 784u;
-        delete(((void*)(_Pnode)), 784u);
+        delete(_Pnode, 784u);
     }
 
     internal static unsafe void FreeControlItemHead(global::std.gu* h)
     {
-        uint num = 784u;
         delete(((void*)(*(int*)h)), 784u);
     }
 
@@ -350,14 +347,11 @@ internal partial class Module1
 
     internal static unsafe void FreeTuningValueNode(global::std.ha* h, global::std.gx* _Pnode)
     {
-        void* ptr = ((void*)(_Pnode));
-        uint num = 88u;
-        delete(((void*)(_Pnode)), 88u);
+        delete(_Pnode, 88u);
     }
 
     internal static unsafe void FreeTuningValueHead(global::std.ha* h)
     {
-        uint num = 88u;
         delete(((void*)(*(int*)h)), 88u);
     }
 
@@ -401,7 +395,7 @@ internal partial class Module1
         buv(h);
         if((A_0 & 1u) != 0u)
         {
-            delete(((void*)(h)), 80u);
+            delete(h, 80u);
         }
 
         return ((void*)(h));
@@ -428,17 +422,13 @@ internal partial class Module1
 
     internal static unsafe void DeallocateTuningValueNode(global::std.hv* _Al, global::std.gx* _Ptr)
     {
-        void* ptr = ((void*)(_Ptr));
-        uint num = 88u;
-        delete(((void*)(_Ptr)), 88u);
+        delete(_Ptr, 88u);
     }
 
     internal static unsafe void FreeTuningValueNodeAndValue(global::std.jo* h, global::std.gx* _Pnode)
     {
         buv(((global::NS_OverclockingSdkWrapper.TuningValue*)((global::System.IntPtr)_Pnode + 8)));
-        void* ptr = ((void*)(_Pnode));
-        uint num = 88u;
-        delete(((void*)(_Pnode)), 88u);
+        delete(_Pnode, 88u);
     }
 
     internal static unsafe void DestroyTuningValueList(global::std.gv* h)
@@ -451,7 +441,7 @@ internal partial class Module1
         bvh(h);
         if((A_0 & 1u) != 0u)
         {
-            delete(((void*)(h)), 776u);
+            delete(h, 776u);
         }
 
         return ((void*)(h));
@@ -478,17 +468,13 @@ internal partial class Module1
 
     internal static unsafe void DeallocateControlItemNode(global::std.ja* _Al, global::std.gr* _Ptr)
     {
-        void* ptr = ((void*)(_Ptr));
-        uint num = 784u;
-        delete(((void*)(_Ptr)), 784u);
+        delete(_Ptr, 784u);
     }
 
     internal static unsafe void FreeControlItemNodeAndValue(global::std.jh* h, global::std.gr* _Pnode)
     {
         bvh(((global::NS_OverclockingSdkWrapper.TuningControlItem*)((global::System.IntPtr)_Pnode + 8)));
-        void* ptr = ((void*)(_Pnode));
-        uint num = 784u;
-        delete(((void*)(_Pnode)), 784u);
+        delete(_Pnode, 784u);
     }
 
     internal static unsafe void DestroyControlItemList(global::std.gp* h)
@@ -498,14 +484,11 @@ internal partial class Module1
 
     internal static unsafe void FreeCategoryNode(global::std.jd* h, global::std.js* _Pnode)
     {
-        void* ptr = ((void*)(_Pnode));
-        uint num = 60u;
-        delete(((void*)(_Pnode)), 60u);
+        delete(_Pnode, 60u);
     }
 
     internal static unsafe void FreeCategoryHead(global::std.jd* h)
     {
-        uint num = 60u;
         delete(((void*)(*(int*)h)), 60u);
     }
 
@@ -565,17 +548,13 @@ internal partial class Module1
 
     internal static unsafe void DeallocateCategoryNode(global::std.jc* _Al, global::std.js* _Ptr)
     {
-        void* ptr = ((void*)(_Ptr));
-        uint num = 60u;
-        delete(((void*)(_Ptr)), 60u);
+        delete(_Ptr, 60u);
     }
 
     internal static unsafe void FreeCategoryNodeAndValue(global::std.jj* h, global::std.js* _Pnode)
     {
         bwd(((global::NS_OverclockingSdkWrapper.TuningCategoryItem*)((global::System.IntPtr)_Pnode + 8)), 0u);
-        void* ptr = ((void*)(_Pnode));
-        uint num = 60u;
-        delete(((void*)(_Pnode)), 60u);
+        delete(_Pnode, 60u);
     }
 
     internal static unsafe void DestroyCategoryList(global::std.jb* h)
@@ -585,14 +564,11 @@ internal partial class Module1
 
     internal static unsafe void FreeHardwareNode(global::std.jg* h, global::std.jv* _Pnode)
     {
-        void* ptr = ((void*)(_Pnode));
-        uint num = 104u;
-        delete(((void*)(_Pnode)), 104u);
+        delete(_Pnode, 104u);
     }
 
     internal static unsafe void FreeHardwareHead(global::std.jg* h)
     {
-        uint num = 104u;
         delete(((void*)(*(int*)h)), 104u);
     }
 
@@ -636,7 +612,7 @@ internal partial class Module1
         bwx(h);
         if((A_0 & 1u) != 0u)
         {
-            delete(((void*)(h)), 96u);
+            delete(h, 96u);
         }
 
         return ((void*)(h));
@@ -663,17 +639,13 @@ internal partial class Module1
 
     internal static unsafe void DeallocateHardwareNode(global::std.jf* _Al, global::std.jv* _Ptr)
     {
-        void* ptr = ((void*)(_Ptr));
-        uint num = 104u;
-        delete(((void*)(_Ptr)), 104u);
+        delete(_Ptr, 104u);
     }
 
     internal static unsafe void FreeHardwareNodeAndValue(global::std.jl* h, global::std.jv* _Pnode)
     {
         bwx(((global::NS_OverclockingSdkWrapper.SystemHardwareItem*)((global::System.IntPtr)_Pnode + 8)));
-        void* ptr = ((void*)(_Pnode));
-        uint num = 104u;
-        delete(((void*)(_Pnode)), 104u);
+        delete(_Pnode, 104u);
     }
 
     internal static unsafe void DestroyHardwareList(global::std.je* h)
@@ -1301,14 +1273,11 @@ internal partial class Module1
 
     internal static unsafe void FreeDoubleNode(global::std.ev* h, global::std.kj* _Pnode)
     {
-        void* ptr = ((void*)(_Pnode));
-        uint num = 16u;
-        delete(((void*)(_Pnode)), 16u);
+        delete(_Pnode, 16u);
     }
 
     internal static unsafe void FreeDoubleHead(global::std.ev* h)
     {
-        uint num = 16u;
         delete(((void*)(*(int*)h)), 16u);
     }
 

@@ -12,33 +12,24 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProfileLibrary_CProfileLibraryImpl_ProposeProfile(CProfileLibraryImpl* h, std.wstring* profileName) {
-        bool n;
         if (!ProfileLibrary_InitCheck()) {
-            n = false;
-        } else {
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(convert_from_cpp_str(profileName));
+            return false;
         }
-        return n;
+        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ProposeProfile(convert_from_cpp_str(profileName));
     }
     internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile(CProfileLibraryImpl* h, std.wstring* profileName, std.wstring* filepath) {
-        ExportState n;
         if (!ProfileLibrary_InitCheck()) {
-            n = (ExportState) 0;
-        } else {
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(convert_from_cpp_str(profileName),
-                convert_from_cpp_str(filepath));
+            return ExportState.Failed;
         }
-        return n;
+        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ExportDefaultProfile(convert_from_cpp_str(profileName),
+            convert_from_cpp_str(filepath));
     }
     internal static unsafe ExportState ProfileLibrary_CProfileLibraryImpl_ImportProfile(CProfileLibraryImpl* h, std.wstring* profileId, std.wstring* filepath) {
-        ExportState n;
         if (!ProfileLibrary_InitCheck()) {
-            n = (ExportState) 0;
-        } else {
-            string p = convert_from_cpp_str(filepath);
-            n = IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(convert_from_cpp_str(profileId), ref p);
+            return ExportState.Failed;
         }
-        return n;
+        string p = convert_from_cpp_str(filepath);
+        return IntelOverclockingInterfaceHelper.GetGlobalOcLibraryHandle().ProfileLib.ImportProfile(convert_from_cpp_str(profileId), ref p);
     }
     internal static unsafe std.hb* dpi(std.hb* _Val) {
         std.hb* h = _Val;
