@@ -34,62 +34,62 @@ internal partial class Module1
         return node;
     }
 
-    internal static unsafe std.js* bth(std.jd* h, uint next, uint prev)
+    internal static unsafe std.js* BuyCategoryNode(std.jd* h, uint next, uint prev)
     {
         return (std.js*)LinkNewNode(AllocateCategoryNodes((std.jc*)h, 1u), next, prev);
     }
 
-    internal static unsafe std.jv* bua(std.jg* h, uint next, uint prev)
+    internal static unsafe std.jv* BuyHardwareNode(std.jg* h, uint next, uint prev)
     {
         return (std.jv*)LinkNewNode(AllocateHardwareNodes((std.jf*)h, 1u), next, prev);
     }
 
-    internal static unsafe std.kj* cbk(std.ev* h, uint next, uint prev)
+    internal static unsafe std.kj* BuyDoubleNode(std.ev* h, uint next, uint prev)
     {
         return (std.kj*)LinkNewNode(AllocateDoubleNodes((std.ew*)h, 1u), next, prev);
     }
 
-    internal static unsafe std.hs* bio(std.hd* h, uint next, uint prev)
+    internal static unsafe std.hs* BuyImportNode(std.hd* h, uint next, uint prev)
     {
         return (std.hs*)LinkNewNode(AllocateImportNodes((std.hc*)h, 1u), next, prev);
     }
 
-    internal static unsafe std.hx* bjg(std.hg* h, uint next, uint prev)
+    internal static unsafe std.hx* BuyIncompatibleNode(std.hg* h, uint next, uint prev)
     {
         return (std.hx*)LinkNewNode(AllocateIncompatibleNodes((std.hf*)h, 1u), next, prev);
     }
 
-    internal static unsafe std.ib* bjz(std.hj* h, uint next, uint prev)
+    internal static unsafe std.ib* BuyChangeNode(std.hj* h, uint next, uint prev)
     {
         return (std.ib*)LinkNewNode(AllocateChangeNodes((std.hi*)h, 1u), next, prev);
     }
 
-    internal static unsafe std.im* bhu(std.ii* h, uint next, uint prev)
+    internal static unsafe std.im* BuyTuningItemNode(std.ii* h, uint next, uint prev)
     {
         return (std.im*)LinkNewNode(AllocateTuningItemNodes((std.ig*)h, 1u), next, prev);
     }
 
-    internal static unsafe int awb(std.en* h, int next, int prev)
+    internal static unsafe int BuyProposalNode(std.en* h, int next, int prev)
     {
         return (int)LinkNewNode(@new(24u), (uint)next, (uint)prev);
     }
 
-    internal static unsafe int awe(std.eo* h, int next, int prev)
+    internal static unsafe int BuyProposalResultNode(std.eo* h, int next, int prev)
     {
         return (int)LinkNewNode(@new(32u), (uint)next, (uint)prev);
     }
 
-    internal static unsafe void atv(std.en* h)
+    internal static unsafe void FreeProposalHead(std.en* h)
     {
         delete((void*)*(int*)h, 24u);
     }
 
-    internal static unsafe void atz(std.eo* h)
+    internal static unsafe void FreeProposalResultHead(std.eo* h)
     {
         delete((void*)*(int*)h, 32u);
     }
 
-    internal static unsafe void auj(std.ev* h, std.ew* _Al)
+    internal static unsafe void DoubleListMoveAllocator(std.ev* h, std.ew* _Al)
     {
     }
 
@@ -104,7 +104,7 @@ internal partial class Module1
         return node;
     }
 
-    internal static unsafe void bve(std.gv* h)
+    internal static unsafe void ClearTuningValueList(std.gv* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
@@ -113,7 +113,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bvq(std.gp* h)
+    internal static unsafe void ClearControlItemList(std.gp* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
@@ -122,7 +122,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bwl(std.jb* h)
+    internal static unsafe void ClearCategoryList(std.jb* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
@@ -131,7 +131,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bxg(std.je* h)
+    internal static unsafe void ClearHardwareList(std.je* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
@@ -140,7 +140,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ccn(std.ee* h)
+    internal static unsafe void ClearDoubleList(std.ee* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
@@ -149,32 +149,32 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void blc(std.hb* h)
+    internal static unsafe void ClearImportList(std.hb* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
             next = *(int*)node;
-            buv((TuningValue*)(node + 8 + 856));
-            buv((TuningValue*)(node + 8 + 776));
-            bvh((TuningControlItem*)(node + 8));
+            DestructTuningValue((TuningValue*)(node + 8 + 856));
+            DestructTuningValue((TuningValue*)(node + 8 + 776));
+            DestructTuningControlItem((TuningControlItem*)(node + 8));
             delete((void*)node, 944u);
         }
     }
 
-    internal static unsafe void blv(std.he* h)
+    internal static unsafe void ClearIncompatibleList(std.he* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
             next = *(int*)node;
             DestroyWideString((std.wstring*)(node + 8 + 104));
             DestroyWideString((std.wstring*)(node + 8 + 80));
-            buv((TuningValue*)(node + 8));
+            DestructTuningValue((TuningValue*)(node + 8));
             delete((void*)node, 136u);
         }
     }
 
     // Each XtuTuningChangeList is a list<TuningItem> and an int: its items, then its head, go with it.
-    internal static unsafe void bnh(std.hh* h)
+    internal static unsafe void ClearChangeList(std.hh* h)
     {
         for (int node = UnlinkListNodes(h), next; node != *(int*)h; node = next)
         {
@@ -183,7 +183,7 @@ internal partial class Module1
             {
                 nextItem = *(int*)item;
                 DestroyWideString((std.wstring*)(item + 8 + 88));
-                buv((TuningValue*)(item + 8 + 8));
+                DestructTuningValue((TuningValue*)(item + 8 + 8));
                 delete((void*)item, 120u);
             }
 
@@ -233,7 +233,7 @@ internal partial class Module1
     }
 
     // wstring::operator=(wstring&&)
-    internal static unsafe std.wstring* ccz(std.wstring* h, std.wstring* _Right)
+    internal static unsafe std.wstring* MoveAssignWideString(std.wstring* h, std.wstring* _Right)
     {
         if (h != _Right)
         {
@@ -246,7 +246,7 @@ internal partial class Module1
     }
 
     // TuningValue: a double, then wstrings at 8, 32 and 56.
-    internal static unsafe void buv(TuningValue* h)
+    internal static unsafe void DestructTuningValue(TuningValue* h)
     {
         DestroyWideString((std.wstring*)((byte*)h + 56));
         DestroyWideString((std.wstring*)((byte*)h + 32));
@@ -261,17 +261,17 @@ internal partial class Module1
         CopyConstructWideString((std.wstring*)((byte*)h + 56), (std.wstring*)((byte*)_Right + 56));
     }
 
-    internal static unsafe TuningValue* bqv(TuningValue* h, TuningValue* _Right)
+    internal static unsafe TuningValue* MoveAssignTuningValue(TuningValue* h, TuningValue* _Right)
     {
         *(double*)h = *(double*)_Right;
-        ccz((std.wstring*)((byte*)h + 8), (std.wstring*)((byte*)_Right + 8));
-        ccz((std.wstring*)((byte*)h + 32), (std.wstring*)((byte*)_Right + 32));
-        ccz((std.wstring*)((byte*)h + 56), (std.wstring*)((byte*)_Right + 56));
+        MoveAssignWideString((std.wstring*)((byte*)h + 8), (std.wstring*)((byte*)_Right + 8));
+        MoveAssignWideString((std.wstring*)((byte*)h + 32), (std.wstring*)((byte*)_Right + 32));
+        MoveAssignWideString((std.wstring*)((byte*)h + 56), (std.wstring*)((byte*)_Right + 56));
         return h;
     }
 
     // TuningControlItem (776 bytes, the fields MoveAssignTuningControlItem moves): wstrings, TuningValues and a list<TuningValue> at 716.
-    internal static unsafe void bvh(TuningControlItem* h)
+    internal static unsafe void DestructTuningControlItem(TuningControlItem* h)
     {
         byte* item = (byte*)h;
         foreach (int offset in TuningControlItemStrings)
@@ -279,11 +279,11 @@ internal partial class Module1
             DestroyWideString((std.wstring*)(item + offset));
         }
 
-        bve((std.gv*)(item + 716));
+        ClearTuningValueList((std.gv*)(item + 716));
         FreeTuningValueHead((std.ha*)(item + 716));
         foreach (int offset in TuningControlItemValues)
         {
-            buv((TuningValue*)(item + offset));
+            DestructTuningValue((TuningValue*)(item + offset));
         }
     }
 
@@ -315,7 +315,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bwx(SystemHardwareItem* h)
+    internal static unsafe void DestructSystemHardwareItem(SystemHardwareItem* h)
     {
         DestroyWideString((std.wstring*)((byte*)h + 72));
         DestroyWideString((std.wstring*)((byte*)h + 48));
@@ -324,7 +324,7 @@ internal partial class Module1
     }
 
     // TuningCategoryItem's deleting destructor: an int, then wstrings at 4 and 28.
-    internal static unsafe void* bwd(TuningCategoryItem* h, uint A_0)
+    internal static unsafe void* DeleteTuningCategoryItem(TuningCategoryItem* h, uint A_0)
     {
         DestroyWideString((std.wstring*)((byte*)h + 28));
         DestroyWideString((std.wstring*)((byte*)h + 4));
@@ -337,7 +337,7 @@ internal partial class Module1
     }
 
     // ImportResolutionItemList: a TuningControlItem, then TuningValues at 776 and 856.
-    internal static unsafe ImportResolutionItemList* bfd(ImportResolutionItemList* h, ImportResolutionItemList* _Right)
+    internal static unsafe ImportResolutionItemList* CopyConstructImportResolutionItemList(ImportResolutionItemList* h, ImportResolutionItemList* _Right)
     {
         CopyConstructTuningControlItem((TuningControlItem*)h, (TuningControlItem*)_Right);
         CopyConstructTuningValue((TuningValue*)((byte*)h + 776), (TuningValue*)((byte*)_Right + 776));
@@ -346,7 +346,7 @@ internal partial class Module1
     }
 
     // IncompatibleImportResolutionItem: a TuningValue, then wstrings at 80 and 104.
-    internal static unsafe IncompatibleImportResolutionItem* bgb(IncompatibleImportResolutionItem* h, IncompatibleImportResolutionItem* _Right)
+    internal static unsafe IncompatibleImportResolutionItem* CopyConstructIncompatibleImportResolutionItem(IncompatibleImportResolutionItem* h, IncompatibleImportResolutionItem* _Right)
     {
         CopyConstructTuningValue((TuningValue*)h, (TuningValue*)_Right);
         CopyConstructWideString((std.wstring*)((byte*)h + 80), (std.wstring*)((byte*)_Right + 80));
@@ -355,7 +355,7 @@ internal partial class Module1
     }
 
     // TuningItem: its ControlId_t, a TuningValue at 8, a wstring at 88.
-    internal static unsafe TuningItem* bhl(TuningItem* h, TuningItem* _Right)
+    internal static unsafe TuningItem* CopyConstructTuningItem(TuningItem* h, TuningItem* _Right)
     {
         *(int*)h = *(int*)_Right;
         CopyConstructTuningValue((TuningValue*)((byte*)h + 8), (TuningValue*)((byte*)_Right + 8));
@@ -364,7 +364,7 @@ internal partial class Module1
     }
 
     // string::assign(const char*, size_type); the string is 16 bytes of buffer or its pointer, the size at 16, the capacity at 20.
-    internal static unsafe std.km* byv(std.km* h, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.km* AssignStringChars(std.km* h, sbyte* _Ptr, uint _Count)
     {
         if (_Count > (uint)(*(int*)((byte*)h + 20)))
         {
@@ -379,7 +379,7 @@ internal partial class Module1
     }
 
     // string::append(const char*, size_type)
-    internal static unsafe std.km* bzk(std.km* h, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.km* AppendStringChars(std.km* h, sbyte* _Ptr, uint _Count)
     {
         uint size = StringLength(h);
         if (_Count > (uint)(*(int*)((byte*)h + 20)) - size)

@@ -248,17 +248,17 @@ internal unsafe partial class Module1
 			*(double*)(target + 24) = *(double*)(origin + 24);
 			*(double*)(target + 32) = *(double*)(origin + 32);
 			*(target + 40) = *(origin + 40);
-			atg((std.ee*)(target + 44), (std.ee*)(origin + 44));
+			MoveAssignDoubleList((std.ee*)(target + 44), (std.ee*)(origin + 44));
 			*(target + 52) = *(origin + 52);
 			*(target + 53) = *(origin + 53);
 			*(target + 54) = *(origin + 54);
-			ccz((std.wstring*)(target + 56), (std.wstring*)(origin + 56));
-			ccz((std.wstring*)(target + 80), (std.wstring*)(origin + 80));
-			ccz((std.wstring*)(target + 104), (std.wstring*)(origin + 104));
-			ccz((std.wstring*)(target + 128), (std.wstring*)(origin + 128));
-			ccz((std.wstring*)(target + 152), (std.wstring*)(origin + 152));
-			ccz((std.wstring*)(target + 176), (std.wstring*)(origin + 176));
-			ccz((std.wstring*)(target + 200), (std.wstring*)(origin + 200));
+			MoveAssignWideString((std.wstring*)(target + 56), (std.wstring*)(origin + 56));
+			MoveAssignWideString((std.wstring*)(target + 80), (std.wstring*)(origin + 80));
+			MoveAssignWideString((std.wstring*)(target + 104), (std.wstring*)(origin + 104));
+			MoveAssignWideString((std.wstring*)(target + 128), (std.wstring*)(origin + 128));
+			MoveAssignWideString((std.wstring*)(target + 152), (std.wstring*)(origin + 152));
+			MoveAssignWideString((std.wstring*)(target + 176), (std.wstring*)(origin + 176));
+			MoveAssignWideString((std.wstring*)(target + 200), (std.wstring*)(origin + 200));
 			*(int*)(target + 224) = *(int*)(origin + 224);
 			*(double*)(target + 232) = *(double*)(origin + 232);
 			*(int*)(target + 240) = *(int*)(origin + 240);
@@ -599,71 +599,71 @@ internal unsafe partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool ask(std.ed* h, std.ed* _Right)
+		internal static bool ControlIdIteratorNotEqual(std.ed* h, std.ed* _Right)
 		{
 			return *(int*)h != *(int*)_Right;
 		}
 
-		internal static ControlId_t* asm(std.ed* h)
+		internal static ControlId_t* ControlIdIteratorValue(std.ed* h)
 		{
 			return (ControlId_t*)(*(byte**)h + 8);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static bool asn(std.dv* h, std.dv* _Right)
+		internal static bool ProposalIteratorNotEqual(std.dv* h, std.dv* _Right)
 		{
 			return *(int*)h != *(int*)_Right;
 		}
 
-		internal static ClientTuningProposal* asp(std.dv* h)
+		internal static ClientTuningProposal* ProposalIteratorValue(std.dv* h)
 		{
 			return (ClientTuningProposal*)(*(byte**)h + 8);
 		}
 
-		internal static std.ed* asr(std.eb* h, std.ed* n)
+		internal static std.ed* ControlIdListEnd(std.eb* h, std.ed* n)
 		{
 			*(int*)n = *(int*)h;
 			return n;
 		}
 
-		internal static uint asu(std.ea* h)
+		internal static uint ProposalListsSize(std.ea* h)
 		{
 			return (uint)(*(int*)((byte*)h + 4));
 		}
 
-		internal static std.dv* asw(std.dy* h, std.dv* n)
+		internal static std.dv* ProposalListEnd(std.dy* h, std.dv* n)
 		{
 			*(int*)n = *(int*)h;
 			return n;
 		}
 
-		internal static std.dy* ata(std.dy* h)
+		internal static std.dy* ConstructProposalList(std.dy* h)
 		{
 			*(int*)h = 0;
 			*(int*)((byte*)h + 4) = 0;
-			*(int*)h = awb((std.en*)h, 0, 0);
+			*(int*)h = BuyProposalNode((std.en*)h, 0, 0);
 			return h;
 		}
 
-		internal static uint atc(std.dz* h)
+		internal static uint ProposalResultListSize(std.dz* h)
 		{
 			return (uint)(*(int*)((byte*)h + 4));
 		}
 
-		internal static std.dz* atf(std.dz* h)
+		internal static std.dz* ConstructProposalResultList(std.dz* h)
 		{
 			*(int*)h = 0;
 			*(int*)((byte*)h + 4) = 0;
-			*(int*)h = awe((std.eo*)h, 0, 0);
+			*(int*)h = BuyProposalResultNode((std.eo*)h, 0, 0);
 			return h;
 		}
 
-		internal static std.ee* atg(std.ee* h, std.ee* _Right)
+		internal static std.ee* MoveAssignDoubleList(std.ee* h, std.ee* _Right)
 		{
 			if((nint)h != (nint)_Right)
 			{
-				ccn(h);
-				auj((std.ev*)h, (std.ew*)_Right);
+				ClearDoubleList(h);
+				DoubleListMoveAllocator((std.ev*)h, (std.ew*)_Right);
 				uint capacity;
 				std.kj* newBuffer = *(std.kj**)h;
 				*(std.kj**)h = *(std.kj**)_Right;
@@ -675,18 +675,18 @@ internal unsafe partial class Module1
 			return h;
 		}
 
-		internal static uint ath(std.dw* h)
+		internal static uint MonitorListSize(std.dw* h)
 		{
 			return (uint)(*(int*)((byte*)h + 4));
 		}
 
-		internal static void atj(std.ef* h)
+		internal static void FreeProposalListHead(std.ef* h)
 		{
-			atv((std.en*)h);
+			FreeProposalHead((std.en*)h);
 		}
 
-		internal static void atk(std.eg* h)
+		internal static void FreeProposalResultListHead(std.eg* h)
 		{
-			atz((std.eo*)h);
+			FreeProposalResultHead((std.eo*)h);
 		}
 }

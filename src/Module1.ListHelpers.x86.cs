@@ -93,14 +93,14 @@ internal partial class Module1
 
     internal static unsafe global::std.js* BuyCategoryHeadNode(global::std.jd* h)
     {
-        return bth(h, (uint)(0), (uint)(0));
+        return BuyCategoryNode(h, 0, 0);
     }
 
     internal static unsafe global::std.jd* ConstructCategoryListVal(global::std.jd* h, global::std.jc* _Al)
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(bth(h, (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyCategoryNode(h, 0, 0)));
         return h;
     }
 
@@ -113,7 +113,7 @@ internal partial class Module1
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(bth(((global::std.jd*)(h)), (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyCategoryNode(((global::std.jd*)(h)), 0, 0)));
         return h;
     }
 
@@ -232,14 +232,14 @@ internal partial class Module1
 
     internal static unsafe global::std.jv* BuyHardwareHeadNode(global::std.jg* h)
     {
-        return bua(h, (uint)(0), (uint)(0));
+        return BuyHardwareNode(h, 0, 0);
     }
 
     internal static unsafe global::std.jg* ConstructHardwareListVal(global::std.jg* h, global::std.jf* _Al)
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(bua(h, (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyHardwareNode(h, 0, 0)));
         return h;
     }
 
@@ -252,7 +252,7 @@ internal partial class Module1
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(bua(((global::std.jg*)(h)), (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyHardwareNode(((global::std.jg*)(h)), 0, 0)));
         return h;
     }
 
@@ -392,7 +392,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteTuningValue(global::NS_OverclockingSdkWrapper.TuningValue* h, uint A_0)
     {
-        buv(h);
+        DestructTuningValue(h);
         if((A_0 & 1u) != 0u)
         {
             delete(h, 80u);
@@ -403,7 +403,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyTuningValue(global::std.hv* __unnamed000, global::NS_OverclockingSdkWrapper.TuningValue* _Ptr)
     {
-        buv(_Ptr);
+        DestructTuningValue(_Ptr);
     }
 
     internal static unsafe global::NS_OverclockingSdkWrapper.TuningValue* AddressOfTuningValue(global::NS_OverclockingSdkWrapper.TuningValue* _Val)
@@ -427,18 +427,18 @@ internal partial class Module1
 
     internal static unsafe void FreeTuningValueNodeAndValue(global::std.jo* h, global::std.gx* _Pnode)
     {
-        buv(((global::NS_OverclockingSdkWrapper.TuningValue*)((global::System.IntPtr)_Pnode + 8)));
+        DestructTuningValue(((global::NS_OverclockingSdkWrapper.TuningValue*)((global::System.IntPtr)_Pnode + 8)));
         delete(_Pnode, 88u);
     }
 
     internal static unsafe void DestroyTuningValueList(global::std.gv* h)
     {
-        bve(h);
+        ClearTuningValueList(h);
     }
 
     internal static unsafe void* DeleteTuningControlItem(global::NS_OverclockingSdkWrapper.TuningControlItem* h, uint A_0)
     {
-        bvh(h);
+        DestructTuningControlItem(h);
         if((A_0 & 1u) != 0u)
         {
             delete(h, 776u);
@@ -449,7 +449,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyTuningControlItem(global::std.ja* __unnamed000, global::NS_OverclockingSdkWrapper.TuningControlItem* _Ptr)
     {
-        bvh(_Ptr);
+        DestructTuningControlItem(_Ptr);
     }
 
     internal static unsafe global::NS_OverclockingSdkWrapper.TuningControlItem* AddressOfTuningControlItem(global::NS_OverclockingSdkWrapper.TuningControlItem* _Val)
@@ -473,13 +473,13 @@ internal partial class Module1
 
     internal static unsafe void FreeControlItemNodeAndValue(global::std.jh* h, global::std.gr* _Pnode)
     {
-        bvh(((global::NS_OverclockingSdkWrapper.TuningControlItem*)((global::System.IntPtr)_Pnode + 8)));
+        DestructTuningControlItem(((global::NS_OverclockingSdkWrapper.TuningControlItem*)((global::System.IntPtr)_Pnode + 8)));
         delete(_Pnode, 784u);
     }
 
     internal static unsafe void DestroyControlItemList(global::std.gp* h)
     {
-        bvq(h);
+        ClearControlItemList(h);
     }
 
     internal static unsafe void FreeCategoryNode(global::std.jd* h, global::std.js* _Pnode)
@@ -529,7 +529,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyTuningCategoryItem(global::std.jc* __unnamed000, global::NS_OverclockingSdkWrapper.TuningCategoryItem* _Ptr)
     {
-        bwd(_Ptr, 0u);
+        DeleteTuningCategoryItem(_Ptr, 0u);
     }
 
     internal static unsafe global::NS_OverclockingSdkWrapper.TuningCategoryItem* AddressOfTuningCategoryItem(global::NS_OverclockingSdkWrapper.TuningCategoryItem* _Val)
@@ -553,13 +553,13 @@ internal partial class Module1
 
     internal static unsafe void FreeCategoryNodeAndValue(global::std.jj* h, global::std.js* _Pnode)
     {
-        bwd(((global::NS_OverclockingSdkWrapper.TuningCategoryItem*)((global::System.IntPtr)_Pnode + 8)), 0u);
+        DeleteTuningCategoryItem(((global::NS_OverclockingSdkWrapper.TuningCategoryItem*)((global::System.IntPtr)_Pnode + 8)), 0u);
         delete(_Pnode, 60u);
     }
 
     internal static unsafe void DestroyCategoryList(global::std.jb* h)
     {
-        bwl(h);
+        ClearCategoryList(h);
     }
 
     internal static unsafe void FreeHardwareNode(global::std.jg* h, global::std.jv* _Pnode)
@@ -609,7 +609,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteSystemHardwareItem(global::NS_OverclockingSdkWrapper.SystemHardwareItem* h, uint A_0)
     {
-        bwx(h);
+        DestructSystemHardwareItem(h);
         if((A_0 & 1u) != 0u)
         {
             delete(h, 96u);
@@ -620,7 +620,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySystemHardwareItem(global::std.jf* __unnamed000, global::NS_OverclockingSdkWrapper.SystemHardwareItem* _Ptr)
     {
-        bwx(_Ptr);
+        DestructSystemHardwareItem(_Ptr);
     }
 
     internal static unsafe global::NS_OverclockingSdkWrapper.SystemHardwareItem* AddressOfSystemHardwareItem(global::NS_OverclockingSdkWrapper.SystemHardwareItem* _Val)
@@ -644,13 +644,13 @@ internal partial class Module1
 
     internal static unsafe void FreeHardwareNodeAndValue(global::std.jl* h, global::std.jv* _Pnode)
     {
-        bwx(((global::NS_OverclockingSdkWrapper.SystemHardwareItem*)((global::System.IntPtr)_Pnode + 8)));
+        DestructSystemHardwareItem(((global::NS_OverclockingSdkWrapper.SystemHardwareItem*)((global::System.IntPtr)_Pnode + 8)));
         delete(_Pnode, 104u);
     }
 
     internal static unsafe void DestroyHardwareList(global::std.je* h)
     {
-        bxg(h);
+        ClearHardwareList(h);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -728,7 +728,7 @@ internal partial class Module1
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(cbk(h, (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyDoubleNode(h, 0, 0)));
         return h;
     }
 
@@ -736,7 +736,7 @@ internal partial class Module1
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(cbk(((global::std.ev*)(h)), (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyDoubleNode(((global::std.ev*)(h)), 0, 0)));
         return h;
     }
 
@@ -744,7 +744,7 @@ internal partial class Module1
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(cbk(((global::std.ev*)(h)), (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyDoubleNode(((global::std.ev*)(h)), 0, 0)));
         return h;
     }
 
@@ -817,7 +817,7 @@ internal partial class Module1
         }
 
         int num = ((int)(os - _Ptr));
-        return byv(h, _Ptr, ((uint)(num)));
+        return AssignStringChars(h, _Ptr, ((uint)(num)));
     }
 
     internal static unsafe global::std.km* AddressOfString(global::std.km* _Val)
@@ -855,7 +855,7 @@ internal partial class Module1
             _Ptr = ((sbyte*)(*(int*)_Right));
         }
 
-        return bzk(h, _Ptr, ((uint)(*(int*)((global::System.IntPtr)_Right + 16))));
+        return AppendStringChars(h, _Ptr, ((uint)(*(int*)((global::System.IntPtr)_Right + 16))));
     }
 
     internal static unsafe global::std.km* OperatorAssignString(global::std.km* h, global::std.km* _Right)
@@ -962,7 +962,7 @@ internal partial class Module1
         }
 
         int num = ((int)(os - _Ptr));
-        return bzk(h, _Ptr, ((uint)(num)));
+        return AppendStringChars(h, _Ptr, ((uint)(num)));
     }
 
     internal static unsafe global::std.km* OperatorAssignCString(global::std.km* h, sbyte* _Ptr)
@@ -977,7 +977,7 @@ internal partial class Module1
         }
 
         int num = ((int)(os - _Ptr));
-        return bzk(h, _Ptr, ((uint)(num)));
+        return AppendStringChars(h, _Ptr, ((uint)(num)));
     }
 
     internal static unsafe global::std.kq._Bxty* AddressOfStringBuffer(global::std.kq._Bxty* h)
@@ -1187,14 +1187,14 @@ internal partial class Module1
 
     internal static unsafe global::std.kj* BuyDoubleHeadNode(global::std.ev* h)
     {
-        return cbk(h, (uint)(0), (uint)(0));
+        return BuyDoubleNode(h, 0, 0);
     }
 
     internal static unsafe global::std.ev* ConstructDoubleListValWithAlloc(global::std.ev* h, global::std.ew* _Al)
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(cbk(h, (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyDoubleNode(h, 0, 0)));
         return h;
     }
 
@@ -1207,7 +1207,7 @@ internal partial class Module1
     {
         *(int*)h = 0;
         *(int*)((global::System.IntPtr)h + 4) = 0;
-        *(int*)h = ((int)(cbk(((global::std.ev*)(h)), (uint)(0), (uint)(0))));
+        *(int*)h = ((int)(BuyDoubleNode(((global::std.ev*)(h)), 0, 0)));
         return h;
     }
 

@@ -70,7 +70,7 @@ internal partial class Module1
     {
         if (self != _Right)
         {
-            blc(self);
+            ClearImportList(self);
             ImportListMoveAllocator((std.hd*)self, (std.hc*)_Right);
             uint size;
             std.hs* node = (std.hs*)*(int*)self;
@@ -118,7 +118,7 @@ internal partial class Module1
     {
         if (self != _Right)
         {
-            blv(self);
+            ClearIncompatibleList(self);
             IncompatibleListMoveAllocator((std.hg*)self, (std.hf*)_Right);
             uint size;
             std.hx* node = (std.hx*)*(int*)self;
@@ -166,7 +166,7 @@ internal partial class Module1
     {
         if (self != _Right)
         {
-            bnh(self);
+            ClearChangeList(self);
             ChangeListMoveAllocator((std.hj*)self, (std.hi*)_Right);
             uint size;
             std.ib* node = (std.ib*)*(int*)self;
@@ -185,7 +185,7 @@ internal partial class Module1
         MoveAssignImportList((std.hb*)((ulong)self + 8), (std.hb*)((ulong)other + 8));
         MoveAssignIncompatibleList((std.he*)((ulong)self + 16), (std.he*)((ulong)other + 16));
         MoveAssignChangeList((std.hh*)((ulong)self + 24), (std.hh*)((ulong)other + 24));
-        ccz((std.wstring*)((ulong)self + 32), (std.wstring*)((ulong)other + 32));
+        MoveAssignWideString((std.wstring*)((ulong)self + 32), (std.wstring*)((ulong)other + 32));
         return self;
     }
 
@@ -205,7 +205,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bio(self, 0, 0);
+        *(int*)self = (int)BuyImportNode(self, 0, 0);
         return self;
     }
 
@@ -213,7 +213,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bio((std.hd*)self, 0, 0);
+        *(int*)self = (int)BuyImportNode((std.hd*)self, 0, 0);
         return self;
     }
 
@@ -221,7 +221,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bio((std.hd*)self, 0, 0);
+        *(int*)self = (int)BuyImportNode((std.hd*)self, 0, 0);
         return self;
     }
 
@@ -241,7 +241,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjg(self, 0, 0);
+        *(int*)self = (int)BuyIncompatibleNode(self, 0, 0);
         return self;
     }
 
@@ -249,7 +249,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjg((std.hg*)self, 0, 0);
+        *(int*)self = (int)BuyIncompatibleNode((std.hg*)self, 0, 0);
         return self;
     }
 
@@ -257,7 +257,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjg((std.hg*)self, 0, 0);
+        *(int*)self = (int)BuyIncompatibleNode((std.hg*)self, 0, 0);
         return self;
     }
 
@@ -277,7 +277,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjz(self, 0, 0);
+        *(int*)self = (int)BuyChangeNode(self, 0, 0);
         return self;
     }
 
@@ -285,7 +285,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjz((std.hj*)self, 0, 0);
+        *(int*)self = (int)BuyChangeNode((std.hj*)self, 0, 0);
         return self;
     }
 
@@ -293,13 +293,13 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjz((std.hj*)self, 0, 0);
+        *(int*)self = (int)BuyChangeNode((std.hj*)self, 0, 0);
         return self;
     }
 
     internal static unsafe void ConstructImportItemList(std.hc* allocator, ImportResolutionItemList* _Ptr, ImportResolutionItemList* value)
     {
-        bfd(_Ptr, value);
+        CopyConstructImportResolutionItemList(_Ptr, value);
     }
 
     internal static unsafe ImportResolutionItemList* ForwardImportItemList(ImportResolutionItemList* _Arg)
@@ -385,7 +385,7 @@ internal partial class Module1
     {
         if (self != _Right)
         {
-            bve(self);
+            ClearTuningValueList(self);
             ControlOptionsMoveAllocator((std.ha*)self, (std.hv*)_Right);
             uint size;
             std.gx* node = (std.gx*)*(int*)self;
@@ -405,40 +405,40 @@ internal partial class Module1
         *(byte*)((ulong)self + 8) = *(byte*)((ulong)other + 8);
         *(byte*)((ulong)self + 9) = *(byte*)((ulong)other + 9);
         *(int*)((ulong)self + 12) = *(int*)((ulong)other + 12);
-        ccz((std.wstring*)((ulong)self + 16), (std.wstring*)((ulong)other + 16));
+        MoveAssignWideString((std.wstring*)((ulong)self + 16), (std.wstring*)((ulong)other + 16));
         *(int*)((ulong)self + 40) = *(int*)((ulong)other + 40);
-        ccz((std.wstring*)((ulong)self + 44), (std.wstring*)((ulong)other + 44));
-        ccz((std.wstring*)((ulong)self + 68), (std.wstring*)((ulong)other + 68));
-        ccz((std.wstring*)((ulong)self + 92), (std.wstring*)((ulong)other + 92));
-        ccz((std.wstring*)((ulong)self + 116), (std.wstring*)((ulong)other + 116));
-        ccz((std.wstring*)((ulong)self + 140), (std.wstring*)((ulong)other + 140));
-        ccz((std.wstring*)((ulong)self + 164), (std.wstring*)((ulong)other + 164));
+        MoveAssignWideString((std.wstring*)((ulong)self + 44), (std.wstring*)((ulong)other + 44));
+        MoveAssignWideString((std.wstring*)((ulong)self + 68), (std.wstring*)((ulong)other + 68));
+        MoveAssignWideString((std.wstring*)((ulong)self + 92), (std.wstring*)((ulong)other + 92));
+        MoveAssignWideString((std.wstring*)((ulong)self + 116), (std.wstring*)((ulong)other + 116));
+        MoveAssignWideString((std.wstring*)((ulong)self + 140), (std.wstring*)((ulong)other + 140));
+        MoveAssignWideString((std.wstring*)((ulong)self + 164), (std.wstring*)((ulong)other + 164));
         *(byte*)((ulong)self + 188) = *(byte*)((ulong)other + 188);
         *(byte*)((ulong)self + 189) = *(byte*)((ulong)other + 189);
-        ccz((std.wstring*)((ulong)self + 192), (std.wstring*)((ulong)other + 192));
+        MoveAssignWideString((std.wstring*)((ulong)self + 192), (std.wstring*)((ulong)other + 192));
         *(double*)((ulong)self + 216) = *(double*)((ulong)other + 216);
         *(byte*)((ulong)self + 224) = *(byte*)((ulong)other + 224);
-        ccz((std.wstring*)((ulong)self + 228), (std.wstring*)((ulong)other + 228));
+        MoveAssignWideString((std.wstring*)((ulong)self + 228), (std.wstring*)((ulong)other + 228));
         *(byte*)((ulong)self + 252) = *(byte*)((ulong)other + 252);
-        ccz((std.wstring*)((ulong)self + 256), (std.wstring*)((ulong)other + 256));
-        ccz((std.wstring*)((ulong)self + 280), (std.wstring*)((ulong)other + 280));
-        bqv((TuningValue*)((ulong)self + 304), (TuningValue*)((ulong)other + 304));
-        bqv((TuningValue*)((ulong)self + 384), (TuningValue*)((ulong)other + 384));
-        bqv((TuningValue*)((ulong)self + 464), (TuningValue*)((ulong)other + 464));
-        bqv((TuningValue*)((ulong)self + 544), (TuningValue*)((ulong)other + 544));
+        MoveAssignWideString((std.wstring*)((ulong)self + 256), (std.wstring*)((ulong)other + 256));
+        MoveAssignWideString((std.wstring*)((ulong)self + 280), (std.wstring*)((ulong)other + 280));
+        MoveAssignTuningValue((TuningValue*)((ulong)self + 304), (TuningValue*)((ulong)other + 304));
+        MoveAssignTuningValue((TuningValue*)((ulong)self + 384), (TuningValue*)((ulong)other + 384));
+        MoveAssignTuningValue((TuningValue*)((ulong)self + 464), (TuningValue*)((ulong)other + 464));
+        MoveAssignTuningValue((TuningValue*)((ulong)self + 544), (TuningValue*)((ulong)other + 544));
         *(byte*)((ulong)self + 624) = *(byte*)((ulong)other + 624);
         *(byte*)((ulong)self + 625) = *(byte*)((ulong)other + 625);
-        bqv((TuningValue*)((ulong)self + 632), (TuningValue*)((ulong)other + 632));
+        MoveAssignTuningValue((TuningValue*)((ulong)self + 632), (TuningValue*)((ulong)other + 632));
         *(byte*)((ulong)self + 712) = *(byte*)((ulong)other + 712);
         MoveAssignControlOptions((std.gv*)((ulong)self + 716), (std.gv*)((ulong)other + 716));
-        ccz((std.wstring*)((ulong)self + 724), (std.wstring*)((ulong)other + 724));
-        ccz((std.wstring*)((ulong)self + 748), (std.wstring*)((ulong)other + 748));
+        MoveAssignWideString((std.wstring*)((ulong)self + 724), (std.wstring*)((ulong)other + 724));
+        MoveAssignWideString((std.wstring*)((ulong)self + 748), (std.wstring*)((ulong)other + 748));
         return self;
     }
 
     internal static unsafe void ConstructIncompatibleItem(std.hf* allocator, IncompatibleImportResolutionItem* _Ptr, IncompatibleImportResolutionItem* value)
     {
-        bgb(_Ptr, value);
+        CopyConstructIncompatibleImportResolutionItem(_Ptr, value);
     }
 
     internal static unsafe IncompatibleImportResolutionItem* ForwardIncompatibleItem(IncompatibleImportResolutionItem* _Arg)
@@ -553,7 +553,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bhu(self, 0, 0);
+        *(int*)self = (int)BuyTuningItemNode(self, 0, 0);
         return self;
     }
 
@@ -561,7 +561,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bhu((std.ii*)self, 0, 0);
+        *(int*)self = (int)BuyTuningItemNode((std.ii*)self, 0, 0);
         return self;
     }
 
@@ -569,7 +569,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bhu((std.ii*)self, 0, 0);
+        *(int*)self = (int)BuyTuningItemNode((std.ii*)self, 0, 0);
         return self;
     }
 
@@ -577,13 +577,13 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bhu((std.ii*)self, 0, 0);
+        *(int*)self = (int)BuyTuningItemNode((std.ii*)self, 0, 0);
         return self;
     }
 
     internal static unsafe void ConstructTuningItem(std.ig* allocator, TuningItem* _Ptr, TuningItem* value)
     {
-        bhl(_Ptr, value);
+        CopyConstructTuningItem(_Ptr, value);
     }
 
     internal static unsafe TuningItem* ForwardTuningItem(TuningItem* _Arg)
@@ -693,14 +693,14 @@ internal partial class Module1
 
     internal static unsafe std.im* BuyTuningItemHead(std.ii* self)
     {
-        return bhu(self, 0, 0);
+        return BuyTuningItemNode(self, 0, 0);
     }
 
     internal static unsafe std.ii* ConstructTuningItemValWithAllocator(std.ii* self, std.ig* _Al)
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bhu(self, 0, 0);
+        *(int*)self = (int)BuyTuningItemNode(self, 0, 0);
         return self;
     }
 
@@ -713,7 +713,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bhu((std.ii*)self, 0, 0);
+        *(int*)self = (int)BuyTuningItemNode((std.ii*)self, 0, 0);
         return self;
     }
 
@@ -820,14 +820,14 @@ internal partial class Module1
 
     internal static unsafe std.hs* BuyImportListHead(std.hd* self)
     {
-        return bio(self, 0, 0);
+        return BuyImportNode(self, 0, 0);
     }
 
     internal static unsafe std.hd* ConstructImportListValWithAllocator(std.hd* self, std.hc* _Al)
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bio(self, 0, 0);
+        *(int*)self = (int)BuyImportNode(self, 0, 0);
         return self;
     }
 
@@ -840,7 +840,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bio((std.hd*)self, 0, 0);
+        *(int*)self = (int)BuyImportNode((std.hd*)self, 0, 0);
         return self;
     }
 
@@ -941,14 +941,14 @@ internal partial class Module1
 
     internal static unsafe std.hx* BuyIncompatibleListHead(std.hg* self)
     {
-        return bjg(self, 0, 0);
+        return BuyIncompatibleNode(self, 0, 0);
     }
 
     internal static unsafe std.hg* ConstructIncompatibleListValWithAllocator(std.hg* self, std.hf* _Al)
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjg(self, 0, 0);
+        *(int*)self = (int)BuyIncompatibleNode(self, 0, 0);
         return self;
     }
 
@@ -961,7 +961,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((ulong)self + 4) = 0;
-        *(int*)self = (int)bjg((std.hg*)self, 0, 0);
+        *(int*)self = (int)BuyIncompatibleNode((std.hg*)self, 0, 0);
         return self;
     }
 
@@ -1068,6 +1068,6 @@ internal partial class Module1
 
     internal static unsafe std.ib* BuyChangeListHead(std.hj* self)
     {
-        return bjz(self, 0, 0);
+        return BuyChangeNode(self, 0, 0);
     }
 }
