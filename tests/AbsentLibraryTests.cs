@@ -8,7 +8,7 @@ public unsafe class AbsentLibraryTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void AbsentLibrariesGiveTheFallbacks(bool named)
+    public void AbsentLibrariesGiveTheFallbacks(bool x64)
     {
         COverclockingSdkWrapper* wrapper = Host.Wrapper;
         var monitoring = (CMonitoringLibraryImpl*)Module1.GetMonitoringLibrary(wrapper);
@@ -30,7 +30,7 @@ public unsafe class AbsentLibraryTests
         XtuTuningProfile* profile = Host.NewProfile("Quiet", (1u, 42.0));
         try
         {
-            if (named)
+            if (x64)
             {
                 Module1.MonitoringLibrary_MonitoringLibraryImpl_Start(monitoring);
                 Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop(monitoring);

@@ -18,17 +18,17 @@ public unsafe class BenchmarkTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void RunIsStoppedByTheUserThenCompletes(bool named)
+    public void RunIsStoppedByTheUserThenCompletes(bool x64)
     {
-        delegate*<CBenchmarkLibraryImpl*, void> initialize = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_CBenchmarkLibraryImpl : &Module1.InitializeBenchmark;
-        delegate*<CBenchmarkLibraryImpl*, bool, void> initializeLogging = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_Initialize : &Module1.InitializeBenchmark;
-        delegate*<CBenchmarkLibraryImpl*, BenchmarkId, void> startBenchmark = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
-        delegate*<CBenchmarkLibraryImpl*, void> start = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
-        delegate*<CBenchmarkLibraryImpl*, bool, void> stop = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_StopBenchmarkRun : &Module1.StopBenchmarkRun;
-        delegate*<CBenchmarkLibraryImpl*, bool> isRunning = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_IsBenchmarkRunning : &Module1.IsBenchmarkRunning;
-        delegate*<CBenchmarkLibraryImpl*, std.wstring*, HwbotProfileUploadStatus> compareOnline = named ? &SdkWrapper_main.CBenchmarkLibraryImpl_CompareOnline : &Module1.CompareOnline;
-        delegate*<IntelBenchmarkSDKWrapper*, IBenchmarkLibrary*> getLibrary = named ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_GetIBenchmarkLibrary : &Module1.GetBenchmarkLibrary;
-        delegate*<IntelBenchmarkSDKWrapper*, void> release = named ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_ReleaseBenchmarkLibrary : &Module1.ReleaseBenchmarkLibrary;
+        delegate*<CBenchmarkLibraryImpl*, void> initialize = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_CBenchmarkLibraryImpl : &Module1.InitializeBenchmark;
+        delegate*<CBenchmarkLibraryImpl*, bool, void> initializeLogging = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_Initialize : &Module1.InitializeBenchmark;
+        delegate*<CBenchmarkLibraryImpl*, BenchmarkId, void> startBenchmark = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
+        delegate*<CBenchmarkLibraryImpl*, void> start = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_StartBenchmarkRun : &Module1.StartBenchmarkRun;
+        delegate*<CBenchmarkLibraryImpl*, bool, void> stop = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_StopBenchmarkRun : &Module1.StopBenchmarkRun;
+        delegate*<CBenchmarkLibraryImpl*, bool> isRunning = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_IsBenchmarkRunning : &Module1.IsBenchmarkRunning;
+        delegate*<CBenchmarkLibraryImpl*, std.wstring*, HwbotProfileUploadStatus> compareOnline = x64 ? &SdkWrapper_main.CBenchmarkLibraryImpl_CompareOnline : &Module1.CompareOnline;
+        delegate*<IntelBenchmarkSDKWrapper*, IBenchmarkLibrary*> getLibrary = x64 ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_GetIBenchmarkLibrary : &Module1.GetBenchmarkLibrary;
+        delegate*<IntelBenchmarkSDKWrapper*, void> release = x64 ? &SdkWrapper_main.IntelBenchmarkSDKWrapper_ReleaseBenchmarkLibrary : &Module1.ReleaseBenchmarkLibrary;
         BenchmarkLibrary sdk = IntelBenchmarkInterfaceHelper.GetSdkInterface();
         int completed = 0;
         double done = 0;
@@ -41,7 +41,7 @@ public unsafe class BenchmarkTests
         CBenchmarkLibraryImpl* benchmark = (CBenchmarkLibraryImpl*)getLibrary(&wrapper);
         sdk.Initialized = sdk.IndependentLogging = false;
 
-        Assert.True(named ? SdkWrapper_main.IsBenchmarkSdkInstalled() : Module1.IsBenchmarkSdkAvailable());
+        Assert.True(x64 ? SdkWrapper_main.IsBenchmarkSdkInstalled() : Module1.IsBenchmarkSdkAvailable());
         initialize(benchmark);
         initializeLogging(benchmark, true);
         Assert.True(sdk.Initialized && sdk.IndependentLogging);

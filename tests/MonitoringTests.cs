@@ -8,15 +8,15 @@ public unsafe class MonitoringTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void MonitoringInitializesStartsAndStops(bool named)
+    public void MonitoringInitializesStartsAndStops(bool x64)
     {
-        delegate*<CMonitoringLibraryImpl*, void> initialize = named ? &SdkWrapper_main.CMonitoringLibraryImpl_CMonitoringLibraryImpl : &Module1.InitializeMonitoring;
-        delegate*<CMonitoringLibraryImpl*, bool> initializeCheck = named ? &SdkWrapper_main.CMonitoringLibraryImpl_InitializeCheck : &Module1.MonitoringLibraryInitializeCheck;
-        delegate*<CMonitoringLibraryImpl*, int> count = named ? &SdkWrapper_main.CMonitoringLibraryImpl_GetNumberOfAvailableMonitors : &Module1.MonitoringLibraryGetNumberOfAvailableMonitors;
-        delegate*<CMonitoringLibraryImpl*, MonitorId_t, bool> isReady = named ? &SdkWrapper_main.CMonitoringLibraryImpl_MonitorIsReady : &Module1.MonitoringLibraryMonitorIsReady;
-        delegate*<CMonitoringLibraryImpl*, void> start = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Start : &Module1.MonitoringLibraryStart;
-        delegate*<CMonitoringLibraryImpl*, void> stop = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop : &Module1.MonitoringLibraryStop;
-        delegate*<CMonitoringLibraryImpl*, bool> isRunning = named ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning : &Module1.MonitoringLibraryIsRunning;
+        delegate*<CMonitoringLibraryImpl*, void> initialize = x64 ? &SdkWrapper_main.CMonitoringLibraryImpl_CMonitoringLibraryImpl : &Module1.InitializeMonitoring;
+        delegate*<CMonitoringLibraryImpl*, bool> initializeCheck = x64 ? &SdkWrapper_main.CMonitoringLibraryImpl_InitializeCheck : &Module1.MonitoringLibraryInitializeCheck;
+        delegate*<CMonitoringLibraryImpl*, int> count = x64 ? &SdkWrapper_main.CMonitoringLibraryImpl_GetNumberOfAvailableMonitors : &Module1.MonitoringLibraryGetNumberOfAvailableMonitors;
+        delegate*<CMonitoringLibraryImpl*, MonitorId_t, bool> isReady = x64 ? &SdkWrapper_main.CMonitoringLibraryImpl_MonitorIsReady : &Module1.MonitoringLibraryMonitorIsReady;
+        delegate*<CMonitoringLibraryImpl*, void> start = x64 ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Start : &Module1.MonitoringLibraryStart;
+        delegate*<CMonitoringLibraryImpl*, void> stop = x64 ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_Stop : &Module1.MonitoringLibraryStop;
+        delegate*<CMonitoringLibraryImpl*, bool> isRunning = x64 ? &Module1.MonitoringLibrary_MonitoringLibraryImpl_isRunning : &Module1.MonitoringLibraryIsRunning;
         CMonitoringLibraryImpl* monitoring = (CMonitoringLibraryImpl*)Module1.GetMonitoringLibrary(Host.Wrapper);
         Host.Sdk.MonitoringLib = new MonitoringLibrary();
 

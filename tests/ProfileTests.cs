@@ -6,7 +6,7 @@ using Xunit;
 
 public unsafe class ProfileTests
 {
-    // The x86 build's calls with CProfileLibraryImpl's, or the x64 build's named copies.
+    // The x86 build's calls with CProfileLibraryImpl's, or the x64 build's copies.
     private struct Profiles
     {
         internal delegate*<CProfileLibraryImpl*, void> Initialize;
@@ -17,9 +17,9 @@ public unsafe class ProfileTests
         internal delegate*<CProfileLibraryImpl*, std.wstring*, std.wstring*, ExportState> Import;
     }
 
-    private static Profiles Copy(bool named)
+    private static Profiles Copy(bool x64)
     {
-        return named
+        return x64
             ? new Profiles { Initialize = &Module1.ProfileLibrary_CProfileLibraryImpl_Initialize, InitializeCheck = &Module1.ProfileLibrary_CProfileLibraryImpl_InitializeCheck, Add = &Module1.ProfileLibrary_CProfileLibraryImpl_AddProfile, Propose = &Module1.ProfileLibrary_CProfileLibraryImpl_ProposeProfile, Export = &Module1.ProfileLibrary_CProfileLibraryImpl_ExportDefaultProfile, Import = &Module1.ProfileLibrary_CProfileLibraryImpl_ImportProfile }
             : new Profiles { Initialize = &Module1.ProfileLibraryInitialize, InitializeCheck = &Module1.ProfileLibraryInitializeCheck, Add = &Module1.ProfileLibraryAddProfile, Propose = &Module1.ProfileLibraryProposeProfile, Export = &Module1.ProfileLibraryExportDefaultProfile, Import = &Module1.ProfileLibraryImportProfile };
     }
@@ -35,13 +35,13 @@ public unsafe class ProfileTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void ProfileIsAddedUpdatedProposedExportedRemovedAndImported(bool named)
+    public void ProfileIsAddedUpdatedProposedExportedRemovedAndImported(bool x64)
     {
-        Profiles copy = Copy(named);
+        Profiles copy = Copy(x64);
         CProfileLibraryImpl* profiles = FreshProfiles(out ProfileLibrary sdk);
         XtuTuningProfile* quiet = Host.NewProfile("Quiet", (1u, 42.0), (2u, -0.05));
         XtuTuningProfile* louder = Host.NewProfile("Quiet", (1u, 44.0));
-        std.wstring* file = Host.NewString(Path.Combine(Path.GetTempPath(), $"OverclockingSdkWrapper-test-{named}.txt"));
+        std.wstring* file = Host.NewString(Path.Combine(Path.GetTempPath(), $"OverclockingSdkWrapper-test-{x64}.txt"));
 
         Assert.False(copy.InitializeCheck(profiles));
         copy.Initialize(profiles);
@@ -49,7 +49,7 @@ public unsafe class ProfileTests
         copy.Add(profiles, quiet, Host.NewString("quiet-v1"));
         Assert.Equal(new Dictionary<uint, decimal> { [1] = 42m, [2] = -0.05m }, sdk.Profiles["Quiet"].Values);
         Assert.Equal("quiet-v1", sdk.HashTags["Quiet"]);
-        if (named)
+        if (x64)
         {
             Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, louder);
         }
@@ -58,7 +58,7 @@ public unsafe class ProfileTests
             default(CProfileLibraryImpl).UpdateProfile(*louder);
         }
         Assert.Equal(new Dictionary<uint, decimal> { [1] = 44m }, sdk.Profiles["Quiet"].Values);
-        if (named)
+        if (x64)
         {
             Module1.ProfileLibrary_CProfileLibraryImpl_UpdateProfile(profiles, quiet, Host.NewString("quiet-v2"));
         }
@@ -70,7 +70,7 @@ public unsafe class ProfileTests
         Assert.True(copy.Propose(profiles, &quiet->Name));
         Assert.Equal(42m, Host.Sdk.TuningLib.Controls[1].Pending);
         Assert.Equal(ExportState.Succeeded, copy.Export(profiles, &quiet->Name, file));
-        if (named)
+        if (x64)
         {
             Module1.ProfileLibrary_CProfileLibraryImpl_RemoveProfile(profiles, &quiet->Name);
         }
@@ -90,9 +90,9 @@ public unsafe class ProfileTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void UnknownProfileNameIsNeitherProposedNorExportedNorImported(bool named)
+    public void UnknownProfileNameIsNeitherProposedNorExportedNorImported(bool x64)
     {
-        Profiles copy = Copy(named);
+        Profiles copy = Copy(x64);
         CProfileLibraryImpl* profiles = FreshProfiles(out ProfileLibrary sdk);
         std.wstring* ghost = Host.NewString("Ghost");
         string file = Path.Combine(Path.GetTempPath(), "OverclockingSdkWrapper-test-ghost.txt");

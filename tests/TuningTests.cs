@@ -5,7 +5,7 @@ using Xunit;
 
 public unsafe class TuningTests
 {
-    // The x86 build's calls, or the x64 build's named copies.
+    // The x86 build's calls, or the x64 build's copies.
     private struct Tuning
     {
         internal delegate*<CTuningLibraryImpl*, void> Initialize;
@@ -21,9 +21,9 @@ public unsafe class TuningTests
         internal delegate*<CTuningLibraryImpl*, int, void> SetTuningDelay;
     }
 
-    private static Tuning Copy(bool named)
+    private static Tuning Copy(bool x64)
     {
-        return named ? new Tuning
+        return x64 ? new Tuning
         {
             Initialize = &Module1.TuningLibrary_CTuningLibraryImpl_Initialize,
             InitializeCheck = &Module1.TuningLibrary_CTuningLibraryImpl_InitializeCheck,
@@ -62,9 +62,9 @@ public unsafe class TuningTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void TuneHoldsTheValueUntilApplyChanges(bool named)
+    public void TuneHoldsTheValueUntilApplyChanges(bool x64)
     {
-        Tuning copy = Copy(named);
+        Tuning copy = Copy(x64);
         CTuningLibraryImpl* tuning = FreshTuning(out TuningLibrary sdk);
         sdk.ProcessorFamily = 7;
         sdk.BclkTunable = sdk.ProcessorGraphicTunable = sdk.ProcessorEdramTunable = true;
@@ -106,9 +106,9 @@ public unsafe class TuningTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void FixedControlsRefuseTuneAndRealTimeControlsTakeItAtOnce(bool named)
+    public void FixedControlsRefuseTuneAndRealTimeControlsTakeItAtOnce(bool x64)
     {
-        Tuning copy = Copy(named);
+        Tuning copy = Copy(x64);
         CTuningLibraryImpl* tuning = FreshTuning(out TuningLibrary sdk);
         bool requiresReboot = false;
 
@@ -118,7 +118,7 @@ public unsafe class TuningTests
         Assert.True(copy.IsRealTime(tuning, (ControlId_t)2));
         Assert.True(copy.Tune(tuning, (ControlId_t)2, -0.125, &requiresReboot));
         Assert.Equal(-0.125, copy.Value(tuning, (ControlId_t)2));
-        if (named)
+        if (x64)
         {
             Assert.Throws<NullReferenceException>(() => copy.Value(tuning, (ControlId_t)99));
         }
