@@ -302,15 +302,11 @@ internal partial class Module1
     }
     internal unsafe static string convert_from_cpp_str(std.wstring* in_str)
     {
-        string h = null;
-        h = new System.String(GetStringPointer(in_str));
-        string n = h;
-        return n;
+        return new System.String(GetStringPointer(in_str));
     }
     internal static System.ValueType convert_from_double(double in_d)
     {
-        System.ValueType h = (System.ValueType)(System.Convert.ToDecimal(in_d));
-        return h;
+        return System.Convert.ToDecimal(in_d);
     }
     internal unsafe static std.ew* ekd(std.ew* h)
     {
@@ -803,16 +799,11 @@ internal partial class Module1
     }
     internal static double convert_from_ValueType(System.ValueType in_d)
     {
-        double h;
         if (in_d != null)
         {
-            h = System.Convert.ToDouble(in_d);
+            return System.Convert.ToDouble(in_d);
         }
-        else
-        {
-            h = 0.0;
-        }
-        return h;
+        return 0.0;
     }
     internal unsafe static std.wstring* epa(std.wstring* _Val)
     {
@@ -1101,37 +1092,25 @@ internal partial class Module1
     }
     internal unsafe static NS_OverclockingSdkWrapper.IOverclockingSdkWrapper* GetInterface()
     {
-        NS_OverclockingSdkWrapper.IOverclockingSdkWrapper* h = (NS_OverclockingSdkWrapper.IOverclockingSdkWrapper*)GetSdkWrapper();
-        return h;
+        return (NS_OverclockingSdkWrapper.IOverclockingSdkWrapper*)GetSdkWrapper();
     }
     internal static int HRESULT_FROM_WIN32(uint x)
     {
-        uint n;
         if ((int)x <= 0)
         {
-            n = x;
+            return (int)x;
         }
-        else
-        {
-            n = (x & 0xFFFFU | 458752u) | 0x80000000u;
-        }
-        int h = (int)n;
-        return h;
+        return (int)((x & 0xFFFFU | 458752u) | 0x80000000u);
     }
     internal unsafe static int AtlMultiply(uint* piResult, uint iLeft, uint iRight)
     {
-        int h;
         ulong hMult = (ulong)iLeft * iRight;
-        if (hMult > 0xFFFFFFFFuL)
+        if (hMult > uint.MaxValue)
         {
-            h = HRESULT_FROM_WIN32(534u);
+            return HRESULT_FROM_WIN32(534u);
         }
-        else
-        {
-            *piResult = (uint)hMult;
-            h = 0;
-        }
-        return h;
+        *piResult = (uint)hMult;
+        return 0;
     }
     internal unsafe static void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
     {

@@ -709,7 +709,7 @@ internal partial class Module1
 
     internal static global::System.ValueType ToDecimalValue(double in_d)
     {
-        return ((global::System.ValueType)(System.Convert.ToDecimal(in_d)));
+        return System.Convert.ToDecimal(in_d);
     }
 
     internal static unsafe global::std.ew* SelectDoubleAllocator(global::std.ew* h)
